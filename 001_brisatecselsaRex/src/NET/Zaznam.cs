@@ -2,7 +2,7 @@ using System;
 using System.Data.OleDb;
 
 
-namespace brisatec.selsaRex.NET {
+namespace brisatec.selsaRex {
     /// <summary>
     /// pouzije se v graficko fronte, aby spravce databaze mohl ovlivnit chovani
     /// </summary>
@@ -13,6 +13,7 @@ namespace brisatec.selsaRex.NET {
         private bool fNacitat;
         private bool fUkladat;
         private bool fSifrovat;
+        private int fVelikostDat;
 
         /// <summary>
         /// Defaults: load and save on, encryption off; dbPole and dbHodnota start null and TypDat
@@ -59,6 +60,12 @@ namespace brisatec.selsaRex.NET {
         {
             get { return fSifrovat; }
             set { fSifrovat = value; }
+        }
+
+        public int VelikostDat
+        {
+            get { return fVelikostDat; }
+            set { fVelikostDat = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-namespace brisatec.selsaRex.NET {
+namespace brisatec.selsaRex {
     /// <summary>
     /// Hidden list box whose item texts name the records; fZaznamy holds one Zaznam per item,
     /// matched by position.

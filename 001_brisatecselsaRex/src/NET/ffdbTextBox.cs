@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
-namespace brisatec.selsaRex.NET {
+namespace brisatec.selsaRex {
     /// <summary>
     /// Text box that carries its database field name, data type and load, save and encrypt flags.
     /// </summary>
@@ -14,6 +14,7 @@ namespace brisatec.selsaRex.NET {
         private bool fNacitat;
         private bool fUkladat;
         private bool fSifrovat;
+        private bool fPouzeDatum;
 
         /// <summary> 
         /// Clean up any resources being used.
@@ -72,6 +73,11 @@ namespace brisatec.selsaRex.NET {
         public bool Sifrovat {
             get { return fSifrovat; }
             set { fSifrovat = value; }
+        }
+
+        public bool PouzeDatum {
+            get { return fPouzeDatum; }
+            set { fPouzeDatum = value; }
         }
 
         //--- basic Constructor

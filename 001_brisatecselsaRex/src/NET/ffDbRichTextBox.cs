@@ -1,0 +1,84 @@
+using System;
+using System.Windows.Forms;
+using System.Data.OleDb;
+
+namespace brisatec.selsaRex {
+    /// <summary>
+    /// Rich text box bound to a memo field. ZmenaKdatabazi turns true once the text changes
+    /// while Inicializace is off, so that loading stored text does not count as an edit.
+    /// </summary>
+    public class ffDbRichTextBox : RichTextBox {
+        private String fDbPole = "";
+        private OleDbType fTypDat = OleDbType.VarChar;
+        private bool fNacitat = true;
+        private bool fUkladat = true;
+        private bool fSifrovat;
+        private bool fInicializace;
+        private bool fZmenaKdatabazi;
+
+        public String dbPole {
+            get { return fDbPole; }
+            set { fDbPole = value; }
+        }
+
+        public OleDbType TypDat {
+            get { return fTypDat; }
+            set { fTypDat = value; }
+        }
+
+        public bool Nacitat {
+            get { return fNacitat; }
+            set { fNacitat = value; }
+        }
+
+        public bool Ukladat {
+            get { return fUkladat; }
+            set { fUkladat = value; }
+        }
+
+        public bool Sifrovat {
+            get { return fSifrovat; }
+            set { fSifrovat = value; }
+        }
+
+        public bool Inicializace {
+            get { return fInicializace; }
+            set { fInicializace = value; }
+        }
+
+        public bool ZmenaKdatabazi {
+            get { return fZmenaKdatabazi; }
+            set { fZmenaKdatabazi = value; }
+        }
+
+        protected override void OnTextChanged(EventArgs e) {
+            if (!fInicializace) fZmenaKdatabazi = true;
+            base.OnTextChanged(e);
+        }
+
+        /// <summary>
+        /// A copy with the same look and binding, named Name + id, placed in this box's parent.
+        /// </summary>
+        public ffDbRichTextBox Clone(int aId) {
+            ffDbRichTextBox lKopie = new ffDbRichTextBox();
+            lKopie.Name = Name + aId.ToString();
+            lKopie.Bounds = Bounds;
+            lKopie.Anchor = Anchor;
+            lKopie.Font = Font;
+            lKopie.BackColor = BackColor;
+            lKopie.ForeColor = ForeColor;
+            lKopie.BorderStyle = BorderStyle;
+            lKopie.ScrollBars = ScrollBars;
+            lKopie.AcceptsTab = AcceptsTab;
+            lKopie.HideSelection = HideSelection;
+            lKopie.WordWrap = WordWrap;
+            lKopie.dbPole = dbPole;
+            lKopie.TypDat = TypDat;
+            lKopie.Nacitat = Nacitat;
+            lKopie.Ukladat = Ukladat;
+            lKopie.Sifrovat = Sifrovat;
+            lKopie.Parent = Parent;
+            return lKopie;
+        }
+    }
+}
