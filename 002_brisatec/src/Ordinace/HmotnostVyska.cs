@@ -151,7 +151,7 @@ namespace brisatec.Ordinace
 				// The entry form returns -1 when the delete is not done; the grid is reloaded only
 				// in other cases.
 				if (ZadaniHmotnostVyska.spustZadaniHmotnostVyska(
-					Global.akceTabulky.smazat,
+					Global.akceTabulky.atSmazani,
 					idPacienta,
 					int.Parse(dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value.ToString()),
 					dataGridView1["datum", dataGridView1.SelectedCells[0].RowIndex].Value.ToString()) != -1)
@@ -173,7 +173,7 @@ namespace brisatec.Ordinace
 			if (dataGridView1.SelectedRows.Count == 1)
 			{
 				int idHmotnostvyska = ZadaniHmotnostVyska.spustZadaniHmotnostVyska(
-					Global.akceTabulky.opravit,
+					Global.akceTabulky.atEditace,
 					idPacienta,
 					int.Parse(dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value.ToString()),
 					null);
@@ -194,7 +194,7 @@ namespace brisatec.Ordinace
 		private void toolStripButton1_Click(object sender, EventArgs e)
 		{
 			int idHmotnostvyska = ZadaniHmotnostVyska.spustZadaniHmotnostVyska(
-					Global.akceTabulky.novy,
+					Global.akceTabulky.atNovy,
 					idPacienta,
 					0,
 					null);

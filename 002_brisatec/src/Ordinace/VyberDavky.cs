@@ -113,7 +113,7 @@ namespace brisatec.Ordinace
                 return;
 
             // Deletion returns -1 when it does not happen; only then is the reload skipped.
-            if (ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.smaz, 
+            if (ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.atSmazani, 
                                                 (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value, 
                                                 dataGridView1["davka", dataGridView1.SelectedCells[0].RowIndex].Value.ToString()) == -1)
                  return;
@@ -132,7 +132,7 @@ namespace brisatec.Ordinace
                 return;
             // A result of zero or less means the edit was cancelled or failed, and the grid is
             // left unreloaded.
-            vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.edit, (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value, null);
+            vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.atEditace, (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value, null);
             if (vysl <= 0)
                 return;
 
@@ -145,7 +145,7 @@ namespace brisatec.Ordinace
         toolStripButton1_Click(object sender, EventArgs e)
         {
             int
-                vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.pridej, 0, null);
+                vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.atNovy, 0, null);
             if (vysl <= 0)
                 return;
             Cekej.spustCekacku(null);
@@ -163,7 +163,7 @@ namespace brisatec.Ordinace
                 vysl;
             if (dataGridView1.SelectedRows.Count != 1)
                 return;
-            vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.kopie, (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value, null);
+            vysl = ZadaniMedikace.spustZadaniMedikace(selsaRex.Global.akceTabulky.atKopie, (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value, null);
             if (vysl <= 0)
                 return;
 

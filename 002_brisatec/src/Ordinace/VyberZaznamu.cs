@@ -13,7 +13,8 @@ namespace brisatec.Ordinace
 	/// The list-and-pick window that the named pickers share: a grid of one select, Hledej on any
 	/// key, Enter or a double-click picks the row and returns its id, Escape closes. Insert and
 	/// Delete work where the picker gives them (novy returns the new row's id, smaz deletes the
-	/// row of an id and says whether it did).
+	/// row of an id and says whether it did). Where it gives otevri, Enter or a double-click opens
+	/// the row with it instead of picking it, and the window stays open.
 	/// </summary>
 	public class VyberZaznamu : Form
 	{
@@ -21,8 +22,10 @@ namespace brisatec.Ordinace
 		protected ToolStrip toolStrip1;
 		protected Func<int> novy;
 		protected Func<int, bool> smaz;
+		protected Action<int> otevri;
 		ToolStripButton tlacitkoNovy;
 		ToolStripButton tlacitkoSmazat;
+		ToolStripButton tlacitkoVybrat;
 		Hledej hledej = new Hledej();
 		string textSelektu;
 		string[] nazvyParametru;
@@ -69,6 +72,7 @@ namespace brisatec.Ordinace
 		{
 			tlacitkoNovy.Visible = novy != null;
 			tlacitkoSmazat.Visible = smaz != null;
+			if (otevri != null) tlacitkoVybrat.Text = "Otevřít";
 			Form vlastnik = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != this);
 			if (ShowDialog(vlastnik) == DialogResult.OK) return Navrat; else return 0;
 		}
@@ -111,7 +115,13 @@ namespace brisatec.Ordinace
 
 		private void vyber_Click(object sender, EventArgs e)
 		{
-			if (vybraneId() > 0)
+			if (vybraneId() > 0 && otevri != null)
+			{
+				int id = vybraneId();
+				otevri(id);
+				obnov(id);
+			}
+			else if (vybraneId() > 0)
 			{
 				Navrat = vybraneId();
 				DialogResult = DialogResult.OK;
@@ -145,7 +155,7 @@ namespace brisatec.Ordinace
 				this.tlacitkoNovy,
 				this.tlacitkoSmazat,
 				new ToolStripButton("Hledej", null, new EventHandler(this.hledej_Click)) { ToolTipText = "Libovolná klávesa" },
-				new ToolStripButton("Vybrat", null, new EventHandler(this.vyber_Click)) { ToolTipText = "Klávesa [Enter]" },
+				this.tlacitkoVybrat = new ToolStripButton("Vybrat", null, new EventHandler(this.vyber_Click)) { ToolTipText = "Klávesa [Enter]" },
 				new ToolStripButton("Konec", null, (s, e) => Close()) { ToolTipText = "Klávesa [Esc]" }});
 			this.dataGridView1 = new DataGridView();
 			this.dataGridView1.AllowUserToAddRows = false;
