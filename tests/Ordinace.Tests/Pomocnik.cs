@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -25,6 +26,7 @@ namespace Ordinace.Tests
 		static readonly AutoResetEvent prace = new AutoResetEvent(false);
 		static readonly AutoResetEvent hotovo = new AutoResetEvent(false);
 		static Action akce;
+		static string soubor;
 		static Exception chyba;
 
 		/// <summary>
@@ -32,7 +34,7 @@ namespace Ordinace.Tests
 		/// </summary>
 		public static string NovaDatabaze(string data = "")
 		{
-			string soubor = Path.Combine(Path.GetTempPath(), "ordinace-test-" + Guid.NewGuid().ToString("N") + ".mdb");
+			soubor = Path.Combine(Path.GetTempPath(), "ordinace-test-" + Guid.NewGuid().ToString("N") + ".mdb");
 			Sqlite(soubor, File.ReadAllText(Path.Combine(adresar, "Ordinace.sql")) + data);
 			Knihovna.pripojeniDatabaze = OleDb.dejPripojeniDatabaze(soubor, "");
 			Knihovna.souborForms = Path.Combine(Path.GetTempPath(), "ordinace-test-" + Guid.NewGuid().ToString("N") + ".forms.xml");
@@ -45,9 +47,8 @@ namespace Ordinace.Tests
 		/// </summary>
 		public static string Sqlite(string soubor, string sql)
 		{
-			var p = Process.Start(new ProcessStartInfo("sqlite3", "-bail \"" + soubor + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false });
-			p.StandardInput.Write(sql);
-			p.StandardInput.Close();
+			var p = Process.Start(new ProcessStartInfo("sqlite3", "-bail \"" + soubor + "\"") { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = Encoding.UTF8 });
+			using (var vstup = new StreamWriter(p.StandardInput.BaseStream, new UTF8Encoding(false))) vstup.Write(sql);
 			string vystup = p.StandardOutput.ReadToEnd();
 			p.WaitForExit();
 			Assert.Equal(0, p.ExitCode);
@@ -56,7 +57,7 @@ namespace Ordinace.Tests
 
 		public static string Data(string sql)
 		{
-			return Sqlite(Knihovna.pripojeniDatabaze.ConnectionString.Split(';').First(c => c.StartsWith("Data Source=")).Substring(12), sql);
+			return Sqlite(soubor, sql);
 		}
 
 		/// <summary>

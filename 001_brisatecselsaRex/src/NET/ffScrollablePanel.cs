@@ -84,7 +84,7 @@ namespace brisatec.selsaRex {
                 if (lPrvek is PictureBox) {
                     (lKopiePrvku as PictureBox).Image = (lPrvek as PictureBox).Image;
                     (lKopiePrvku as PictureBox).SizeMode = (lPrvek as PictureBox).SizeMode;
-                    lKopiePrvku.Click += delegate(object sender, EventArgs e) { ReturnPictureBox_Click(sender as PictureBox, e); };
+                    lKopiePrvku.Click += delegate(object sender, EventArgs e) { lKopie.ReturnPictureBox_Click(sender as PictureBox, e); };
                 }
                 lKopie.Controls.Add(lKopiePrvku);
             }

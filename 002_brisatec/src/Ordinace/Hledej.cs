@@ -66,7 +66,7 @@ namespace brisatec.Ordinace
                     {
                         // The row filter stays on the view after the search; quotes are doubled so
                         // they cannot break the filter expression.
-                        dvHledej.RowFilter = string.Format(dgvHledej.SortedColumn.Name + " LIKE '{0}*'", (sender as TextBox).Text.Replace("'", "''"));
+                        dvHledej.RowFilter = string.Format("Convert(" + dgvHledej.SortedColumn.Name + ", 'System.String') LIKE '{0}*'", (sender as TextBox).Text.Replace("'", "''"));
                         if (dvHledej.Count > 0)
                         {
                             radkaIndex = (dgvHledej.DataSource as BindingSource).Find(dgvHledej.SortedColumn.Name, dvHledej[0][dgvHledej.SortedColumn.Name]);

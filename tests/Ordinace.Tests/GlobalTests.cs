@@ -1,0 +1,201 @@
+using brisatec.Ordinace;
+using brisatec.selsaRex;
+using System.ComponentModel;
+using System.Data;
+using System.Data.OleDb;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Ordinace.Tests
+{
+	public class GlobalTests
+	{
+		/// <summary>
+		/// An entry window bound to dlouhodobenemoci: a code, an encrypted note and the hidden
+		/// patient id.
+		/// </summary>
+		static Form Formular(out ffdbTextBox kod, out ffdbTextBox poznamka, out ffDbBlackBox skryte)
+		{
+			Form f = new Form();
+			kod = new ffdbTextBox { dbPole = "diagnozakod" };
+			poznamka = new ffdbTextBox { dbPole = "poznamka", Sifrovat = true };
+			skryte = new ffDbBlackBox();
+			skryte.Items.Add("idpacienta");
+			skryte.Size = new Size(20, 20);
+			skryte.HodnotaDleNazvu("idpacienta").Nacitat = true;
+			skryte.HodnotaDleNazvu("idpacienta").Ukladat = true;
+			skryte.HodnotaDleNazvu("idpacienta").dbHodnota = 7;
+			f.Controls.AddRange(new Control[] { kod, poznamka, skryte });
+			return f;
+		}
+
+		[Fact]
+		public void FormularSePrazdniUkladaANacita()
+		{
+			Pomocnik.NovaDatabaze();
+			Pomocnik.NaUI(() =>
+			{
+				Form f = Formular(out var kod, out var poznamka, out var skryte);
+				Global.PrazdnePoleFormu(f, "dlouhodobenemoci", Knihovna.pripojeniDatabaze);
+				Assert.Equal(5, kod.MaxLength);
+				kod.Text = "I10";
+				poznamka.Text = "tajné";
+				int id = Global.UlozPoleFormu(f, "dlouhodobenemoci", Global.akceTabulky.atNovy, Knihovna.pripojeniDatabaze);
+				Assert.True(id > 0);
+				string[] radek = Pomocnik.Data("select diagnozakod, poznamka, idpacienta from dlouhodobenemoci where id = " + id).Split('|');
+				Assert.Equal("I10", radek[0]);
+				Assert.Equal("tajné", Global.desifrujString(radek[1]));
+				Assert.Equal("7", radek[2]);
+
+				kod.Text = "J00";
+				Assert.Equal(id, Global.UlozPoleFormu(f, "dlouhodobenemoci", Global.akceTabulky.atEditace, Knihovna.pripojeniDatabaze, id));
+				Assert.Equal("1|J00", Pomocnik.Data("select count(*), max(diagnozakod) from dlouhodobenemoci"));
+
+				Form g = Formular(out var kod2, out var poznamka2, out var skryte2);
+				skryte2.HodnotaDleNazvu("idpacienta").dbHodnota = 0;
+				Global.NaplnPoleFormu(g, "dlouhodobenemoci", id, Knihovna.pripojeniDatabaze);
+				Assert.Equal("J00", kod2.Text);
+				Assert.Equal("tajné", poznamka2.Text);
+				Assert.Equal(7, skryte2.HodnotaDleNazvu("idpacienta").dbHodnota);
+			});
+		}
+
+		[Fact]
+		public void KontrolyOdmitajiChybnouHodnotu()
+		{
+			Pomocnik.NaUI(() =>
+			{
+				foreach (OleDbType typ in new[] { OleDbType.Integer, OleDbType.Double, OleDbType.DBTimeStamp })
+				{
+					Form f = new Form();
+					f.Controls.Add(new ffdbTextBox { dbPole = "x", TypDat = typ, Text = "1,5x" });
+					f.Show();
+					Pomocnik.Odpovidej(Pomocnik.Tlacitko("OK"));
+					bool platne = typ == OleDbType.Integer ? Global.KontrolaIntegerPoliFormu(f)
+						: typ == OleDbType.Double ? Global.KontrolaDoublePoliFormu(f) : Global.KontrolaDatePoliFormu(f);
+					Assert.False(platne);
+					f.Controls[0].Text = typ == OleDbType.DBTimeStamp ? "1.2.2020" : "15";
+					Assert.True(typ == OleDbType.Integer ? Global.KontrolaIntegerPoliFormu(f)
+						: typ == OleDbType.Double ? Global.KontrolaDoublePoliFormu(f) : Global.KontrolaDatePoliFormu(f));
+					f.Close();
+				}
+			});
+		}
+
+		[Fact]
+		public void PoziceOknaASirkySloupcuSeObnovi()
+		{
+			Pomocnik.NovaDatabaze();
+			Pomocnik.NaUI(() =>
+			{
+				Form Okno()
+				{
+					Form f = new Form { Name = "Zkouska", StartPosition = FormStartPosition.Manual };
+					DataGridView dgv = new DataGridView { Name = "mrizka" };
+					dgv.Columns.Add("a", "A");
+					dgv.Columns.Add("b", "B");
+					f.Controls.Add(dgv);
+					return f;
+				}
+				Form prvni = Okno();
+				prvni.Show();
+				prvni.Bounds = new Rectangle(40, 50, 300, 200);
+				((DataGridView)prvni.Controls[0]).Columns[1].Width = 123;
+				Global.ulozPoziciOkna(prvni, Knihovna.souborForms);
+				Global.ulozPoziciOkna(prvni, Knihovna.souborForms);
+				prvni.Close();
+
+				Form druhe = Okno();
+				Global.nactiPoziciOkna(druhe, Knihovna.souborForms);
+				Assert.Equal(new Point(40, 50), druhe.Location);
+				Assert.Equal(new Size(300, 200), druhe.Size);
+				Assert.Equal(123, ((DataGridView)druhe.Controls[0]).Columns[1].Width);
+			});
+		}
+
+		[Fact]
+		public void MrizkaSeObnoviSRazenimNajdeRadekAZaznamSeSmaze()
+		{
+			Pomocnik.NovaDatabaze("insert into pacienti (prijmeni) values ('Novák'), ('Adam'), ('Malá');");
+			Pomocnik.NaUI(() =>
+			{
+				Form f = new Form();
+				string dotaz = "select prijmeni, id from pacienti";
+				DataGridView dgv = new DataGridView { DataSource = new BindingSource { DataSource = OleDb.dejData(dotaz, Knihovna.pripojeniDatabaze) }, AllowUserToAddRows = false };
+				f.Controls.Add(dgv);
+				f.Show();
+				dgv.Sort(dgv.Columns["prijmeni"], ListSortDirection.Descending);
+				Global.SmazZaznam("pacienti", 2, Knihovna.pripojeniDatabaze);
+				Global.RefreshGridView(dgv, dotaz, Knihovna.pripojeniDatabaze);
+				Assert.Equal(new[] { "Novák", "Malá" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["prijmeni"].Value));
+				Assert.Equal(SortOrder.Descending, dgv.SortOrder);
+				Global.GoToGridViewRow(dgv, 3);
+				Assert.Equal(1, dgv.CurrentCell.RowIndex);
+			});
+		}
+
+		[Fact]
+		public void HledejPresuneMrizkuNaNapsanyRadek()
+		{
+			Pomocnik.NaUI(() =>
+			{
+				DataTable t = new DataTable();
+				t.Columns.Add("jmeno");
+				t.Columns.Add("vaha", typeof(double));
+				t.Rows.Add("Eva", 72.5);
+				t.Rows.Add("Jan", 80.0);
+				Form f = new Form();
+				BindingSource bs = new BindingSource { DataSource = t };
+				DataGridView dgv = new DataGridView { DataSource = bs };
+				f.Controls.Add(dgv);
+				f.Show();
+				Hledej hledej = new Hledej { dgvHledej = dgv, dvHledej = new DataView(t), foHledej = f };
+				dgv.Sort(dgv.Columns["jmeno"], ListSortDirection.Ascending);
+				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => { h.Controls[0].Text = "Jan"; h.Close(); }));
+				hledej.ZobrazHledej("J", 0, 0);
+				Assert.Equal(1, bs.Position);
+				dgv.Sort(dgv.Columns["vaha"], ListSortDirection.Descending);
+				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => { h.Controls[0].Text = "7"; h.Close(); }));
+				hledej.ZobrazHledej("7", 0, 0);
+				Assert.Equal("Eva", ((DataRowView)bs.Current)["jmeno"]);
+			});
+		}
+
+		[Fact]
+		public void KlonPoznamkyAZamekPriKliknuti()
+		{
+			Pomocnik.NaUI(() =>
+			{
+				Panel rodic = new Panel();
+				ffScrollablePanel hlavicka = new ffScrollablePanel { Name = "panelLekar", Tag = 5 };
+				hlavicka.Controls.Add(new Label { Name = "labelLekar", Text = "MUDr." });
+				hlavicka.Controls.Add(new PictureBox { Name = "pictureBox1" });
+				ffDbRichTextBox box = new ffDbRichTextBox { Name = "ffDbRichTextBoxPopis", Tag = 5, ReadOnly = true };
+				rodic.Controls.Add(hlavicka);
+				rodic.Controls.Add(box);
+
+				ffScrollablePanel klon = hlavicka.Clone(9);
+				ffDbRichTextBox klonBoxu = box.Clone(9);
+				Assert.Same(rodic, klon.Parent);
+				Assert.Same(rodic, klonBoxu.Parent);
+				Assert.Equal("ffDbRichTextBoxPopis9", klonBoxu.Name);
+				Assert.Equal("MUDr.", klon.Controls["LabelLekar9"].Text);
+				klon.Tag = 9;
+				klonBoxu.Tag = 9;
+				klonBoxu.ReadOnly = true;
+				Pomocnik.Klikni(rodic.Controls["PanelLekar9"].Controls["PictureBox19"]);
+				Assert.False(klonBoxu.ReadOnly);
+				Assert.True(box.ReadOnly);
+
+				klonBoxu.Inicializace = true;
+				klonBoxu.Text = "načteno";
+				klonBoxu.Inicializace = false;
+				Assert.False(klonBoxu.ZmenaKdatabazi);
+				klonBoxu.Text = "psáno";
+				Assert.True(klonBoxu.ZmenaKdatabazi);
+			});
+		}
+	}
+}
