@@ -29,7 +29,6 @@ namespace Microsoft.Reporting.WinForms
     {
         public LocalReport LocalReport { get; private set; } = new LocalReport();
         public IReportViewerMessages Messages { get; set; }
-        public DisplayMode DisplayMode { get; private set; }
         public bool DocumentMapCollapsed { get; set; }
 
         public ReportViewer()
@@ -46,9 +45,11 @@ namespace Microsoft.Reporting.WinForms
             Controls.Clear();
         }
 
+        /// <summary>
+        /// The stand-in has one display: the grids.
+        /// </summary>
         public void SetDisplayMode(DisplayMode mode)
         {
-            DisplayMode = mode;
         }
 
         /// <summary>

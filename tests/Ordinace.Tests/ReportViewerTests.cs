@@ -1,4 +1,5 @@
 using brisatec.Tisk;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -20,7 +21,7 @@ namespace Ordinace.Tests
 				var f = new ReportViewer();
 				f.InitializeReport(aSestava, "Sestava", aKlice);
 				f.Show();
-				ukazano = string.Join(";", Pomocnik.Prvky(f).OfType<DataGridView>().OrderBy(g => g.Name, System.StringComparer.Ordinal)
+				ukazano = string.Join(";", Pomocnik.Prvky(f).OfType<DataGridView>().OrderBy(g => g.Name, StringComparer.Ordinal)
 					.Select(g => g.Name + "=" + string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["id"].Value))));
 				f.Close();
 			});
