@@ -44,13 +44,21 @@ namespace brisatec.Ordinace
 			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
 			hledej.dgvHledej = dataGridView1;
 			hledej.foHledej = this;
+			Global.nactiPoziciOkna(this, Knihovna.souborForms);
+		}
+
+		/// <summary>
+		/// The columns are named once the grid is shown (Mono makes them anew when the window's
+		/// handle is created).
+		/// </summary>
+		private void Hlavni_Load(object sender, EventArgs e)
+		{
 			dataGridView1.Columns["titul"].HeaderText = "Titul";
 			dataGridView1.Columns["jmeno"].HeaderText = "Jméno";
 			dataGridView1.Columns["prijmeni"].HeaderText = "Příjmení";
 			dataGridView1.Columns["rodnecislo"].HeaderText = "Rodné číslo";
 			dataGridView1.Columns["id"].Visible = false;
 			dataGridView1.Sort(dataGridView1.Columns["prijmeni"], ListSortDirection.Ascending);
-			Global.nactiPoziciOkna(this, Knihovna.souborForms);
 		}
 
 		/// <summary>
@@ -136,6 +144,7 @@ namespace brisatec.Ordinace
 			this.KeyPreview = true;
 			this.Name = "Hlavni";
 			this.Text = "brisatec ORDINACE";
+			this.Load += new EventHandler(this.Hlavni_Load);
 			this.Shown += new EventHandler(this.Hlavni_Shown);
 			this.FormClosing += new FormClosingEventHandler(this.Hlavni_FormClosing);
 			this.KeyDown += new KeyEventHandler(this.Hlavni_KeyDown);
