@@ -78,7 +78,9 @@ namespace brisatec.Ordinace
 
         private void LaboratorePolozky_KeyDown(object sender, KeyEventArgs e)
         {
-            switch (e.KeyValue)
+            // KeyCode, not KeyValue: Mono's KeyValue carries the modifiers too, so Ctrl+Insert
+            // would match no case.
+            switch ((int)e.KeyCode)
             {
                 // Ctrl picks the whole-set action: Ctrl+Insert adds a profile, plain Insert adds
                 // one test.
