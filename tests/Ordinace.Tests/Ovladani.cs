@@ -17,14 +17,19 @@ namespace Ordinace.Tests
 		/// </summary>
 		public static void SHlavnim(Action aAkce)
 		{
+			chyba = null;
 			Pomocnik.NaUI(() =>
 			{
 				var hlavni = new Hlavni();
 				hlavni.Show();
 				try { aAkce(); }
-				finally { hlavni.Close(); }
+				finally { uklid?.Stop(); hlavni.Close(); }
 			});
+			if (chyba != null) throw new Exception(chyba.Message, chyba);
 		}
+
+		static Exception chyba;
+		static Timer uklid;
 
 		/// <summary>
 		/// A step that acts on the window of that Name once the step has returned, so that a modal
@@ -32,7 +37,19 @@ namespace Ordinace.Tests
 		/// </summary>
 		public static Func<Form, bool> Na(string aOkno, Action<Form> aAkce)
 		{
-			return Pomocnik.Okno(aOkno, f => f.BeginInvoke(new Action(() => aAkce(f))));
+			return Pomocnik.Okno(aOkno, f => f.BeginInvoke(new Action(() =>
+			{
+				try { aAkce(f); }
+				catch (Exception e)
+				{
+					// The windows would wait for steps that no longer come: close them one by one
+					// until the test's call returns, and fail the test with the error.
+					chyba = e;
+					uklid = new Timer { Interval = 100 };
+					uklid.Tick += (s, a) => Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.Name != "Hlavni" && o.Name != "Cekej")?.Close();
+					uklid.Start();
+				}
+			})));
 		}
 
 		public static void Klavesa(Form aOkno, Keys aKlavesa)
