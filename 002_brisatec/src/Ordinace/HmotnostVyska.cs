@@ -62,6 +62,15 @@ namespace brisatec.Ordinace
 			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
 			hledej.dgvHledej = dataGridView1;
 			hledej.foHledej = this;
+			Cekej.zastavCekacku();
+		}
+
+		/// <summary>
+		/// The columns are set up once the grid is shown (Mono makes them anew when the window's
+		/// handle is created).
+		/// </summary>
+		private void HmotnostVyska_Load(object sender, EventArgs e)
+		{
 			dataGridView1.Columns["datum"].Width = 110; dataGridView1.Columns["datum"].HeaderText = "Datum";
 			dataGridView1.Columns["hmotnost"].Width = 100; dataGridView1.Columns["hmotnost"].HeaderText = "Hmotnost";
 			dataGridView1.Columns["vyska"].Width = 100; dataGridView1.Columns["vyska"].HeaderText = "Výška";
@@ -73,12 +82,13 @@ namespace brisatec.Ordinace
 			if (dataGridView1.Rows.Count > 0)
 			{
 				int radkaIndex = dataGridView1.Rows.Count - 1;
+				// Mono has selected the first row by the time the window loads.
+				dataGridView1.ClearSelection();
 				dataGridView1.Rows[radkaIndex].Selected = true;
 				dataGridView1.Rows[radkaIndex].Cells[0].Selected = true;
 				dataGridView1.FirstDisplayedScrollingRowIndex = radkaIndex;
 			}
 			Global.nactiPoziciOkna(this, Knihovna.souborForms);
-			Cekej.zastavCekacku();
 		}
 
 		private void HmotnostVyska_FormClosing(object sender, FormClosingEventArgs e)
@@ -361,6 +371,7 @@ namespace brisatec.Ordinace
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "HmotnostVyska";
+			this.Load += new EventHandler(this.HmotnostVyska_Load);
 			this.FormClosing += new FormClosingEventHandler(this.HmotnostVyska_FormClosing);
 			this.KeyDown += new KeyEventHandler(this.HmotnostVyska_KeyDown);
 			this.KeyPress += new KeyPressEventHandler(this.HmotnostVyska_KeyPress);

@@ -54,7 +54,15 @@ namespace brisatec.Ordinace
             hledej.dvHledej = new DataView(bS.DataSource as DataTable);
             hledej.dgvHledej = dataGridView1;
             hledej.foHledej = this;
+            Cekej.zastavCekacku();
+        }
 
+        /// <summary>
+        /// The columns are set up once the grid is shown (Mono makes them anew when the window's
+        /// handle is created).
+        /// </summary>
+        private void LaboratorePolozky_Load(object sender, EventArgs e)
+        {
             dataGridView1.Columns["kod"].Width = 50;        dataGridView1.Columns["kod"].HeaderText = "Kód";
             dataGridView1.Columns["nazev"].Width = 200;     dataGridView1.Columns["nazev"].HeaderText = "Název";
             dataGridView1.Columns["jednotka"].Width = 60;   dataGridView1.Columns["jednotka"].HeaderText = "Jednotka";
@@ -68,7 +76,6 @@ namespace brisatec.Ordinace
             // The position is restored after the columns are set up, and it is saved again when
             // the form closes.
             Global.nactiPoziciOkna(this, Knihovna.souborForms);
-            Cekej.zastavCekacku();
         }
 
         private void LaboratorePolozky_FormClosing(object sender, FormClosingEventArgs e)
@@ -463,6 +470,7 @@ namespace brisatec.Ordinace
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "LaboratorePolozky";
+            this.Load += new EventHandler(this.LaboratorePolozky_Load);
             this.FormClosing += new FormClosingEventHandler(this.LaboratorePolozky_FormClosing);
             this.KeyDown += new KeyEventHandler(this.LaboratorePolozky_KeyDown);
             this.KeyPress += new KeyPressEventHandler(this.LaboratorePolozky_KeyPress);

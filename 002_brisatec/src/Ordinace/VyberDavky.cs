@@ -60,6 +60,16 @@ namespace brisatec.Ordinace
             hledej.dvHledej = new DataView(bs.DataSource as DataTable);
             hledej.dgvHledej = dataGridView1;
             hledej.foHledej = this;
+            Cekej.zastavCekacku();
+        }
+
+        /// <summary>
+        /// The columns are set up once the grid is shown (Mono makes them anew when the window's
+        /// handle is created).
+        /// </summary>
+        private void
+        VyberDavky_Load(object sender, EventArgs e)
+        {
             dataGridView1.Columns["davka"].Width = 350;
             dataGridView1.Columns["davka"].HeaderText = "Název";
             dataGridView1.Columns["dd"].Width = 100;
@@ -68,7 +78,6 @@ namespace brisatec.Ordinace
             dataGridView1.Columns["id"].Visible = false;
             dataGridView1.Sort(dataGridView1.Columns["davka"], System.ComponentModel.ListSortDirection.Ascending);
             selsaRex.Global.nactiPoziciOkna(this, Knihovna.souborForms);
-            Cekej.zastavCekacku();
         }
 
         private void
@@ -351,6 +360,7 @@ namespace brisatec.Ordinace
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Výběr z dávek medikací";
+            Load += new EventHandler(VyberDavky_Load);
             FormClosing += new FormClosingEventHandler(VyberDavky_FormClosing);
             KeyDown += new KeyEventHandler(VyberDavky_KeyDown);
             KeyPress += new KeyPressEventHandler(VyberDavky_KeyPress);

@@ -53,14 +53,19 @@ namespace brisatec.Ordinace
 			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
 			hledej.dgvHledej = dataGridView1;
 			hledej.foHledej = this;
-			foreach (string sloupec in aSloupce)
+			// The columns are set up once the grid is shown (Mono makes them anew when the
+			// window's handle is created).
+			Load += (o, e) =>
 			{
-				string[] s = sloupec.Split(':');
-				dataGridView1.Columns[s[0]].HeaderText = s[1];
-			}
-			dataGridView1.Columns["id"].Visible = false;
-			dataGridView1.Sort(dataGridView1.Columns[aSloupce[0].Split(':')[0]], ListSortDirection.Ascending);
-			Global.nactiPoziciOkna(this, Knihovna.souborForms);
+				foreach (string sloupec in aSloupce)
+				{
+					string[] s = sloupec.Split(':');
+					dataGridView1.Columns[s[0]].HeaderText = s[1];
+				}
+				dataGridView1.Columns["id"].Visible = false;
+				dataGridView1.Sort(dataGridView1.Columns[aSloupce[0].Split(':')[0]], ListSortDirection.Ascending);
+				Global.nactiPoziciOkna(this, Knihovna.souborForms);
+			};
 			Cekej.zastavCekacku();
 		}
 
