@@ -127,6 +127,19 @@ namespace Ordinace.Tests
 			};
 		}
 
+		/// <summary>
+		/// A step that types the path into Mono's file dialog (a CommonDialog+DialogForm) and clicks Open.
+		/// </summary>
+		public static Func<Form, bool> Soubor(string aCesta)
+		{
+			return f =>
+			{
+				if (f.GetType().Name != "DialogForm") return false;
+				f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = aCesta;
+				return Tlacitko("Open")(f);
+			};
+		}
+
 		public static void Klikni(Control aPrvek)
 		{
 			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(aPrvek, new object[] { EventArgs.Empty });
