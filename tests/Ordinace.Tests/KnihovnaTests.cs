@@ -1,7 +1,6 @@
 using brisatec.Ordinace;
 using System;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,7 +26,6 @@ namespace Ordinace.Tests
 			string zprava = null;
 			Pomocnik.NaUI(() =>
 			{
-				CultureInfo.CurrentCulture = new CultureInfo("cs-CZ"); // the program's decimal comma
 				var hlavni = new Hlavni();
 				hlavni.Show();
 				Pomocnik.Odpovidej(Pomocnik.Tlacitko("Yes"),
