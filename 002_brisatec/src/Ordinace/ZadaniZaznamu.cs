@@ -17,7 +17,6 @@ namespace brisatec.Ordinace
 		Global.akceTabulky akce;
 		protected int id;
 		ffDbBlackBox skrytaPole;
-		Button tlacitkoOK;
 		int dalsiRadek = 12;
 		int dalsiTlacitko = 12;
 
@@ -36,8 +35,7 @@ namespace brisatec.Ordinace
 			MinimizeBox = false;
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			tlacitkoOK = pridejTlacitko("OK", DialogResult.OK);
-			AcceptButton = tlacitkoOK;
+			AcceptButton = pridejTlacitko("OK", DialogResult.OK);
 		}
 
 		protected ffdbTextBox pridejPole(string aPopis, string aDbPole)
