@@ -51,7 +51,7 @@ namespace brisatec.Ordinace
             {
                 // The value returned by the insert is kept as the id of the new note. Every later
                 // lookup and save depends on it.
-                idNovehoZaznamu = brisatec.selsaRex.OleDb.provedPrikaz("insert into dekurz (idpacienta, idlekare, datumvysetreni, kodpojistovny) values (@idpacienta, @idlekare, @datumvysetreni, @kodpojistovny)", Knihovna.pripojeniDatabaze, new string[] { "idpacienta", "idlekare", "datumvysetreni", "kodpojistovny" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.Integer, OleDbType.Date, OleDbType.VarChar }, new object[] { aIdPacienta, (Application.OpenForms["hlavni"] as Hlavni).uzivatel.IdLekare, DateTime.Now, Knihovna.dejPacienta("kodpojistovny", aIdPacienta) }, true);
+                idNovehoZaznamu = brisatec.selsaRex.OleDb.provedPrikaz("insert into dekurz (idpacienta, idlekare, datumvysetreni, kodpojistovny) values (@idpacienta, @idlekare, @datumvysetreni, @kodpojistovny)", Knihovna.pripojeniDatabaze, new string[] { "idpacienta", "idlekare", "datumvysetreni", "kodpojistovny" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.Integer, OleDbType.Date, OleDbType.VarChar }, new object[] { aIdPacienta, (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare, DateTime.Now, Knihovna.dejPacienta("kodpojistovny", aIdPacienta) }, true);
                 datumvysetreni = DateTime.Now;
                 // Marks the note as created here, so the close handler may delete it if it is left
                 // blank.
@@ -106,6 +106,8 @@ namespace brisatec.Ordinace
                     topLocation = topLocation + el.Height;
 
                     ffDbRichTextBox er = (ffDbRichTextBox)this.ffDbRichTextBoxPopis.Clone(Global.ObjectToInteger(ld["id"]));
+                    // The template may already carry an id in its name, so the clone is named anew.
+                    er.Name = "ffDbRichTextBoxPopis" + Global.ObjectToInteger(ld["id"]).ToString();
                     er.Inicializace = true;
                     er.Rtf = Global.ObjectToString(ld["obsah"]);
                     er.Inicializace = false;
@@ -180,22 +182,21 @@ namespace brisatec.Ordinace
         /// </summary>
         private void Dekurz_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // The current note's box, named "ffDbRichTextBoxPopis" + id in the constructor or the
+            // new-note handler.
+            ffDbRichTextBox aa = (ffDbRichTextBox)panelDekurz.Controls["ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString()];
             // Only a note started in this session can be dropped. A note reused from earlier today
             // is always updated, even if it is now empty.
-            if (novyZaznam && this.ffDbRichTextBoxPopis.Text.Trim().Length == 0)
+            if (novyZaznam && aa.Text.Trim().Length == 0)
             {
                 brisatec.selsaRex.OleDb.provedPrikaz("delete from dekurz where id = @id", Knihovna.pripojeniDatabaze, new string[] { "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { idNovehoZaznamu }, false);
             }
             else
             {
-                // The box is found by the name given to it in the constructor,
-                // "ffDbRichTextBoxPopis" + id. If that name changes there, this lookup returns
-                // null.
-                ffDbRichTextBox aa = (ffDbRichTextBox)panelDekurz.Controls["ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString()];
                 // The doctor and insurer are taken again at close time, so the saved note carries
                 // the logged-in doctor and the patient's current insurer code. The four diagnosis
                 // columns are always cleared to empty strings.
-                brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set idlekare = @idlekare, kodpojistovny = @kodpojistovny, obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "idlekare", "kodpojistovny", "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (Application.OpenForms["hlavni"] as Hlavni).uzivatel.IdLekare, Knihovna.dejPacienta("kodpojistovny", idPacienta), aa.Rtf, "", "", "", "", idNovehoZaznamu }, false);
+                brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set idlekare = @idlekare, kodpojistovny = @kodpojistovny, obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "idlekare", "kodpojistovny", "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare, Knihovna.dejPacienta("kodpojistovny", idPacienta), aa.Rtf, "", "", "", "", idNovehoZaznamu }, false);
             }
 
             //spurovat zmenene zaznamy
@@ -403,7 +404,7 @@ namespace brisatec.Ordinace
         /// </summary>
         private void novýZýznamToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            idNovehoZaznamu = brisatec.selsaRex.OleDb.provedPrikaz("insert into dekurz (idpacienta, idlekare, datumvysetreni, kodpojistovny) values (@idpacienta, @idlekare, @datumvysetreni, @kodpojistovny)", Knihovna.pripojeniDatabaze, new string[] { "idpacienta", "idlekare", "datumvysetreni", "kodpojistovny" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.Integer, OleDbType.Date, OleDbType.VarChar }, new object[] { idPacienta, (Application.OpenForms["hlavni"] as Hlavni).uzivatel.IdLekare, DateTime.Now, Knihovna.dejPacienta("kodpojistovny", idPacienta) }, true);
+            idNovehoZaznamu = brisatec.selsaRex.OleDb.provedPrikaz("insert into dekurz (idpacienta, idlekare, datumvysetreni, kodpojistovny) values (@idpacienta, @idlekare, @datumvysetreni, @kodpojistovny)", Knihovna.pripojeniDatabaze, new string[] { "idpacienta", "idlekare", "datumvysetreni", "kodpojistovny" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.Integer, OleDbType.Date, OleDbType.VarChar }, new object[] { idPacienta, (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare, DateTime.Now, Knihovna.dejPacienta("kodpojistovny", idPacienta) }, true);
             datumvysetreni = DateTime.Now;
             // Marks the note as created here, so it is deleted on close if it stays blank. This
             // flag covers only the latest id.
@@ -436,6 +437,7 @@ namespace brisatec.Ordinace
             max = max + elklon.Height;
 
             ffDbRichTextBox boxak = (ffDbRichTextBox)ffDbRichTextBoxPopis.Clone(idNovehoZaznamu);
+            boxak.Name = "ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString();
             // Unlike the constructor clones, the parent is set here explicitly.
             boxak.Parent = panelDekurz;
             boxak.Inicializace = true;
@@ -453,7 +455,7 @@ namespace brisatec.Ordinace
 
             topLocation = max;
 
-            (elklon.Controls["LabelLekar" + idNovehoZaznamu.ToString()] as Label).Text = Global.ObjectToString(Knihovna.dejUzivatele("podpis", (Application.OpenForms["hlavni"] as Hlavni).uzivatel.IdLekare));
+            (elklon.Controls["LabelLekar" + idNovehoZaznamu.ToString()] as Label).Text = Global.ObjectToString(Knihovna.dejUzivatele("podpis", (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare));
             (elklon.Controls["LabelDatumCas" + idNovehoZaznamu.ToString()] as Label).Text = DateTime.Now.ToString("dd.MM.yyyy") + " " + DateTime.Now.ToString("HH:mm");
 
             if (panelDekurz.Height < max) panelDekurz.Height = max;
@@ -470,7 +472,7 @@ namespace brisatec.Ordinace
             {
                 // A positive return is the id of the note whose date was changed. Zero or less
                 // means nothing changed.
-                int aALertID = ZadaniDataCasu.spustZadaniDataCasu(Global.akceTabulky.UPRAV, (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value);
+                int aALertID = ZadaniDataCasu.spustZadaniDataCasu(Global.akceTabulky.atEditace, (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value);
                 if (aALertID > 0)
                 {
                     Cekej.spustCekacku();
@@ -494,7 +496,7 @@ namespace brisatec.Ordinace
                     d.SelectionLength = 0;
                     // Inserts the signature on a new line at the caret, replacing nothing, and
                     // right-aligns that paragraph.
-                    d.SelectedText = "\n" + Global.ObjectToString(Knihovna.dejUzivatele("podpis", Global.ObjectToInteger((Application.OpenForms["hlavni"] as Hlavni).uzivatel.IdLekare)));
+                    d.SelectedText = "\n" + Global.ObjectToString(Knihovna.dejUzivatele("podpis", Global.ObjectToInteger((Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare)));
                     d.SelectionAlignment = HorizontalAlignment.Right;
                 }
         }

@@ -95,6 +95,7 @@ namespace brisatec.Ordinace
 			if (dataGridView1.SelectedRows.Count == 1)
 			{
 				int idPacienta = (int)dataGridView1["id", dataGridView1.SelectedCells[0].RowIndex].Value;
+				using (Dekurz dekurz = new Dekurz(idPacienta)) dekurz.ShowDialog(this);
 			}
 		}
 
