@@ -785,11 +785,11 @@ namespace brisatec.Ordinace
                         using (ffDbRichTextBox rt = new ffDbRichTextBox())
                         {
                             rt.Visible = false;
-                            // The selection is at 0 when the prefix is inserted, so SelectedText
-                            // puts the heading at the start of the loaded RTF.
+                            rt.Rtf = Global.ObjectToString(dd["obsah"]);
+                            // The selection is set to 0 after the load (Mono leaves it at the end),
+                            // so SelectedText puts the heading at the start of the loaded RTF.
                             rt.SelectionStart = 0;
                             rt.SelectionLength = 0;
-                            rt.Rtf = Global.ObjectToString(dd["obsah"]);
                             switch (Global.ObjectToInteger(dd["typ"]))
                             {
                                 case 0:
