@@ -121,7 +121,7 @@ namespace Ordinace.Tests
 		{
 			Pomocnik.NovaDatabaze(Pacient);
 			int radku = 0;
-			Dekurz(Pis(1, "Prvni"), Menu("novýZýznamToolStripMenuItem"), Menu("subjektivněToolStripMenuItem"), Pis(2, "kasel"),
+			Dekurz(Menu("novýZýznamToolStripMenuItem"), Menu("subjektivněToolStripMenuItem"), Pis(2, "kasel"),
 				VDekurzu(d => radku = Pomocnik.Pole<DataGridView>(d, "dataGridView1").RowCount));
 			Assert.Equal(2, radku);
 			Assert.Contains("Subj: kasel", Pomocnik.Data("select obsah from dekurz where id = 2").Replace("\\par\n", "\n").Replace("\\par ", "\n"));
@@ -166,15 +166,17 @@ namespace Ordinace.Tests
 		[Fact]
 		public void StarsiZaznamZamcenyOdmitneVlozeniAPoOdemceniPsanimSeUlozi()
 		{
-			Pomocnik.NovaDatabaze(Pacient + StarsiZaznam + "INSERT INTO sedimentace (idpacienta, datum, hodnota) VALUES (1, '2025-06-02', '12');");
+			// Today's note (reused) comes first, the older one after it.
+			Pomocnik.NovaDatabaze(Pacient + "INSERT INTO dekurz (idpacienta, idlekare, datumvysetreni) VALUES (1, 1, datetime('now', 'localtime'));" + StarsiZaznam +
+				"INSERT INTO sedimentace (idpacienta, datum, hodnota) VALUES (1, '2025-06-02', '12');");
 			string zprava = null;
 			bool zamceno = false;
-			Dekurz(VDekurzu(d => { zamceno = Box(d, 1).ReadOnly; Box(d, 1).Focus(); }), Menu("sedimentaceToolStripMenuItem"), Vyber("Sedimentace"), Zprava(t => zprava = t),
-				VDekurzu(d => Pozdeji(d, () => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 1), new object[] { new KeyPressEventArgs('x') }))),
-				Pomocnik.Tlacitko("Yes"), Pis(1, " doplneno"));
+			Dekurz(Pomocnik.Tlacitko("Yes"), VDekurzu(d => { zamceno = Box(d, 2).ReadOnly; Box(d, 2).Focus(); }), Menu("sedimentaceToolStripMenuItem"), Vyber("Sedimentace"), Zprava(t => zprava = t),
+				VDekurzu(d => Pozdeji(d, () => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') }))),
+				Pomocnik.Tlacitko("Yes"), Pis(2, " doplneno"));
 			Assert.True(zamceno);
 			Assert.Equal("Nelze vložit, vybrané pole je zamknuté !", zprava);
-			string obsah = Pomocnik.Data("select obsah from dekurz where id = 1");
+			string obsah = Pomocnik.Data("select obsah from dekurz where id = 2");
 			Obsahuje(obsah, "Vcera", " doplneno");
 			Assert.DoesNotContain("FW", obsah);
 		}
