@@ -2,7 +2,6 @@ using brisatec.Ordinace;
 using brisatec.selsaRex;
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -107,7 +106,9 @@ namespace Ordinace.Tests
 			Assert.Equal("1|1|111|" + Dnes("yyyy-MM-dd"), Pomocnik.Data("select id, idlekare, kodpojistovny, date(datumvysetreni) from dekurz"));
 			Assert.Contains("Bolest hlavy", Pomocnik.Data("select obsah from dekurz"));
 
-			Dekurz(Pomocnik.Tlacitko("No"));
+			int radku = 0;
+			Dekurz(Pomocnik.Tlacitko("No"), VDekurzu(d => radku = Pomocnik.Pole<DataGridView>(d, "dataGridView1").RowCount));
+			Assert.Equal(2, radku);
 			Assert.Equal("1", Pomocnik.Data("select group_concat(id) from dekurz"));
 
 			string text = null;
