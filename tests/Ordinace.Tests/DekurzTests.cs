@@ -94,6 +94,11 @@ namespace Ordinace.Tests
 			foreach (string cast in aCasti) Assert.Matches(string.Concat(cast.Select(c => c > 0xFF ? ".{0,2}" : Regex.Escape(c.ToString()))), aText.Replace("\r", ""));
 		}
 
+		static string Sloupce(Form f)
+		{
+			return string.Join(",", Mrizka(f).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+		}
+
 		static string Dnes(string aFormat = "dd.MM.yyyy") { return DateTime.Now.ToString(aFormat); }
 
 		[Fact]
@@ -101,8 +106,8 @@ namespace Ordinace.Tests
 		{
 			Pomocnik.NovaDatabaze(Pacient);
 			string hlavicka = null;
-			Dekurz(VDekurzu(d => hlavicka = Pomocnik.Pole<Label>(d, "labelPacient").Text), Pis(1, "Bolest hlavy"));
-			Assert.Equal("Jan Dvorak - 7001011234", hlavicka);
+			Dekurz(VDekurzu(d => hlavicka = Pomocnik.Pole<Label>(d, "labelPacient").Text + " " + Sloupce(d)), Pis(1, "Bolest hlavy"));
+			Assert.Equal("Jan Dvorak - 7001011234 Datum,Čas", hlavicka);
 			Assert.Equal("1|1|111|" + Dnes("yyyy-MM-dd"), Pomocnik.Data("select id, idlekare, kodpojistovny, date(datumvysetreni) from dekurz"));
 			Assert.Contains("Bolest hlavy", Pomocnik.Data("select obsah from dekurz"));
 
@@ -223,8 +228,10 @@ namespace Ordinace.Tests
 				("dlouhodobéNemoci", "DlouhodobeNemoci"), ("injekceAOčkování", "Ockovani"), ("infekčníOnemocnění", "InfekcniNemoci"), ("dispenzarizace", "Dispenzarizace"),
 				("hospitalizace", "Hospitalizace"), ("tlakAPulz", "TlakPulz"), ("hmotnostAVýška", "HmotnostVyska"), ("sedimentace", "Sedimentace"), ("neschopnosti", "Neschopenky"),
 				("trvaleUžívanéLéky", "DlouhodobeLeky"), ("alergieARizika", "AlergieRizika") };
-			string text = null;
-			Dekurz(vlozeni.SelectMany(v => new[] { Menu(v.Item1 + "ToolStripMenuItem"), Vyber(v.Item2) }).Concat(new[] { VDekurzu(d => text = Box(d, 1).Text) }).ToArray());
+			string text = null, sloupce = null;
+			Dekurz(new[] { Menu("dlouhodobéNemociToolStripMenuItem"), Pomocnik.Okno("DlouhodobeNemoci", f => { sloupce = Sloupce(f); f.Close(); }) }
+				.Concat(vlozeni.SelectMany(v => new[] { Menu(v.Item1 + "ToolStripMenuItem"), Vyber(v.Item2) })).Concat(new[] { VDekurzu(d => text = Box(d, 1).Text) }).ToArray());
+			Assert.Equal("Kód,Diagnóza,Poznámka", sloupce);
 			Obsahuje(text, "\nDLOUHODOBÉ NEMOCI: \nI10 - Hypertenze\nod 2010\n",
 				"\nOČKOVÁNÍ: Tetanus, dávka: 2, datum: 01.03.2025, šarže: AB12, expirace: 31.01.2027\n",
 				"\nINFEKČNÍ ONEMOCNÉNÍ: 2024/05, diag: B01, Plane nestovice\n",

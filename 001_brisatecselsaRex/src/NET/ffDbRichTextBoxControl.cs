@@ -21,9 +21,9 @@ namespace brisatec.selsaRex {
             lNastroje.Dock = DockStyle.Fill;
             lNastroje.GripStyle = ToolStripGripStyle.Hidden;
             lNastroje.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow;
-            lNastroje.Items.Add(new ToolStripButton("Tučně", null, (s, e) => zmenStyl(FontStyle.Bold)) { Name = "tucne", Font = new Font(Font, FontStyle.Bold) });
-            lNastroje.Items.Add(new ToolStripButton("Kurzíva", null, (s, e) => zmenStyl(FontStyle.Italic)) { Name = "kurziva", Font = new Font(Font, FontStyle.Italic) });
-            lNastroje.Items.Add(new ToolStripButton("Podtržení", null, (s, e) => zmenStyl(FontStyle.Underline)) { Name = "podtrzeni", Font = new Font(Font, FontStyle.Underline) });
+            lNastroje.Items.Add(new ToolStripButton("Tučně", null, (s, e) => zmenStyl(FontStyle.Bold)) { Name = "tucne", Font = new Font(lNastroje.Font, FontStyle.Bold) });
+            lNastroje.Items.Add(new ToolStripButton("Kurzíva", null, (s, e) => zmenStyl(FontStyle.Italic)) { Name = "kurziva", Font = new Font(lNastroje.Font, FontStyle.Italic) });
+            lNastroje.Items.Add(new ToolStripButton("Podtržení", null, (s, e) => zmenStyl(FontStyle.Underline)) { Name = "podtrzeni", Font = new Font(lNastroje.Font, FontStyle.Underline) });
             lNastroje.Items.Add(new ToolStripButton("Vlevo", null, (s, e) => zarovnej(HorizontalAlignment.Left)) { Name = "vlevo" });
             lNastroje.Items.Add(new ToolStripButton("Na střed", null, (s, e) => zarovnej(HorizontalAlignment.Center)) { Name = "nastred" });
             lNastroje.Items.Add(new ToolStripButton("Vpravo", null, (s, e) => zarovnej(HorizontalAlignment.Right)) { Name = "vpravo" });

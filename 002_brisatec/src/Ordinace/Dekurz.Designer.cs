@@ -732,6 +732,7 @@ namespace brisatec.Ordinace
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Dekurz";
+            this.Load += new System.EventHandler(this.Dekurz_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Dekurz_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Dekurz_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

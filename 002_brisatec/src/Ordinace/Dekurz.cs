@@ -147,6 +147,17 @@ namespace brisatec.Ordinace
             BindingSource b = new BindingSource();
             b.DataSource = brisatec.selsaRex.OleDb.dejData(textSelektu, Knihovna.pripojeniDatabaze, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { idPacienta });
             this.dataGridView1.DataSource = b;
+            Global.nactiPoziciOkna(this, Knihovna.souborForms);
+            // Closes the wait indicator that was opened before the inserts and queries.
+            Cekej.zastavCekacku();
+        }
+
+        /// <summary>
+        /// The grid's columns are set once the window is loaded (Mono makes them anew when the
+        /// window's handle is created).
+        /// </summary>
+        private void Dekurz_Load(object sender, EventArgs e)
+        {
             this.dataGridView1.Columns["datum"].Width = 70;
             this.dataGridView1.Columns["datum"].HeaderText = "Datum";
             // This format is replaced two lines below. The "cas" column already comes formatted
@@ -164,10 +175,6 @@ namespace brisatec.Ordinace
 
             // Selects the row of the current note, so the menu handlers act on it by default.
             Global.GoToGridViewRow(dataGridView1, idNovehoZaznamu);
-
-            Global.nactiPoziciOkna(this, Knihovna.souborForms);
-            // Closes the wait indicator that was opened before the inserts and queries.
-            Cekej.zastavCekacku();
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)

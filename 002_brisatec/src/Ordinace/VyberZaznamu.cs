@@ -31,6 +31,7 @@ namespace brisatec.Ordinace
 		string[] nazvyParametru;
 		OleDbType[] typyParametru;
 		object[] hodnotyParametru;
+		string[] sloupce;
 		int Navrat = 0;
 
 		/// <summary>
@@ -44,6 +45,7 @@ namespace brisatec.Ordinace
 			nazvyParametru = aNazvyParametru;
 			typyParametru = aTypyParametru;
 			hodnotyParametru = aHodnotyParametru;
+			sloupce = aSloupce;
 			InitializeComponent();
 			Name = GetType().Name;
 			Text = aTitulek;
@@ -53,15 +55,23 @@ namespace brisatec.Ordinace
 			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
 			hledej.dgvHledej = dataGridView1;
 			hledej.foHledej = this;
-			foreach (string sloupec in aSloupce)
+			Global.nactiPoziciOkna(this, Knihovna.souborForms);
+			Cekej.zastavCekacku();
+		}
+
+		/// <summary>
+		/// The columns are named once the window is loaded (Mono makes them anew when the
+		/// window's handle is created).
+		/// </summary>
+		private void VyberZaznamu_Load(object sender, EventArgs e)
+		{
+			foreach (string sloupec in sloupce)
 			{
 				string[] s = sloupec.Split(':');
 				dataGridView1.Columns[s[0]].HeaderText = s[1];
 			}
 			dataGridView1.Columns["id"].Visible = false;
-			dataGridView1.Sort(dataGridView1.Columns[aSloupce[0].Split(':')[0]], ListSortDirection.Ascending);
-			Global.nactiPoziciOkna(this, Knihovna.souborForms);
-			Cekej.zastavCekacku();
+			dataGridView1.Sort(dataGridView1.Columns[sloupce[0].Split(':')[0]], ListSortDirection.Ascending);
 		}
 
 		/// <summary>
@@ -173,6 +183,7 @@ namespace brisatec.Ordinace
 			this.KeyPreview = true;
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.CenterParent;
+			this.Load += new EventHandler(this.VyberZaznamu_Load);
 			this.FormClosing += new FormClosingEventHandler(this.VyberZaznamu_FormClosing);
 			this.KeyDown += new KeyEventHandler(this.VyberZaznamu_KeyDown);
 			this.KeyPress += new KeyPressEventHandler(this.VyberZaznamu_KeyPress);
