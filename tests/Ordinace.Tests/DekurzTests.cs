@@ -19,42 +19,25 @@ namespace Ordinace.Tests
 		const string Pacient = "INSERT INTO uzivatele (podpis) VALUES ('MUDr. Novak');" +
 			"INSERT INTO pacienti (titul, jmeno, prijmeni, rodnecislo, kodpojistovny) VALUES ('', 'Jan', 'Dvorak', '7001011234', '111');";
 		const string StarsiZaznam = "INSERT INTO dekurz (idpacienta, idlekare, datumvysetreni, obsah) VALUES (1, 1, '2025-01-10 08:00:00', '{\\rtf1\\ansi Vcera\\par}');";
-		static readonly List<string> chyby = new List<string>();
 
 		/// <summary>
-		/// Opens Hlavni, selects the patient, opens his notes and answers the windows with the
-		/// steps; Dekurz is closed after them. A step left waiting 60 s closes the windows.
+		/// Opens Dekurz as Hlavni does for the selected patient and answers the windows with the
+		/// steps; Dekurz is closed after them.
 		/// </summary>
 		static void Dekurz(params Func<Form, bool>[] kroky)
 		{
-			chyby.Clear();
-			Pomocnik.NaUI(() =>
+			SHlavnim(() =>
 			{
-				var hlavni = new Hlavni();
-				hlavni.Show();
+				var hlavni = (Hlavni)Application.OpenForms["Hlavni"];
 				Global.GoToGridViewRow(hlavni.dataGridView1, 1);
-				var hlidac = new Timer { Interval = 60000 };
-				hlidac.Tick += (s, e) => { hlidac.Stop(); chyby.Add("čekání"); foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) if (f != hlavni) f.Close(); };
-				hlidac.Start();
 				Pomocnik.Odpovidej(kroky.Concat(new[] { Pomocnik.Okno("Dekurz", d => d.Close()) }).ToArray());
 				typeof(Hlavni).GetMethod("otevriPacienta", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hlavni, null);
-				hlidac.Stop();
-				hlavni.Close();
 			});
-			Assert.Empty(chyby);
-		}
-
-		/// <summary>
-		/// Runs the action after the step, so the windows it opens are answered by the next steps.
-		/// </summary>
-		static void Pozdeji(Form f, Action a)
-		{
-			f.BeginInvoke((Action)(() => { try { a(); } catch (Exception e) { chyby.Add(e.ToString()); } }));
 		}
 
 		static Func<Form, bool> Menu(string aPolozka)
 		{
-			return Pomocnik.Okno("Dekurz", d => Pozdeji(d, () => Pomocnik.Pole<ToolStripMenuItem>(d, aPolozka).PerformClick()));
+			return Na("Dekurz", d => Pomocnik.Pole<ToolStripMenuItem>(d, aPolozka).PerformClick());
 		}
 
 		static Func<Form, bool> VDekurzu(Action<Form> aAkce)
@@ -178,7 +161,7 @@ namespace Ordinace.Tests
 			string zprava = null;
 			bool zamceno = false;
 			Dekurz(Pomocnik.Tlacitko("Yes"), VDekurzu(d => { zamceno = Box(d, 2).ReadOnly; Box(d, 2).Focus(); }), Menu("sedimentaceToolStripMenuItem"), Vyber("Sedimentace"), Zprava(t => zprava = t),
-				VDekurzu(d => Pozdeji(d, () => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') }))),
+				Na("Dekurz", d => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') })),
 				Pomocnik.Tlacitko("Yes"), Pis(2, " doplneno"));
 			Assert.True(zamceno);
 			Assert.Equal("Nelze vložit, vybrané pole je zamknuté !", zprava);
