@@ -69,12 +69,11 @@ namespace Ordinace.Tests
 		}
 
 		/// <summary>
-		/// Each part stands in the text. Mono's RichTextBox writes characters above Latin-1 wrongly
-		/// into RTF, so in the parts they match any one or two characters.
+		/// Each part stands in the text.
 		/// </summary>
 		static void Obsahuje(string aText, params string[] aCasti)
 		{
-			foreach (string cast in aCasti) Assert.Matches(string.Concat(cast.Select(c => c > 0xFF ? ".{0,2}" : Regex.Escape(c.ToString()))), aText.Replace("\r", ""));
+			foreach (string cast in aCasti) Assert.Contains(cast, aText.Replace("\r", ""));
 		}
 
 		static string Sloupce(Form f)
@@ -89,7 +88,7 @@ namespace Ordinace.Tests
 		{
 			Pomocnik.NovaDatabaze(Pacient);
 			string hlavicka = null;
-			Dekurz(VDekurzu(d => hlavicka = Pomocnik.Pole<Label>(d, "labelPacient").Text + " " + Sloupce(d)), Pis(1, "Bolest hlavy"));
+			Dekurz(VDekurzu(d => hlavicka = Pomocnik.Pole<Label>(d, "labelPacient").Text + " " + Sloupce(d)), Pis(1, "Bolest hlavy a kašel"));
 			Assert.Equal("Jan Dvorak - 7001011234 Datum,Čas", hlavicka);
 			Assert.Equal("1|1|111|" + Dnes("yyyy-MM-dd"), Pomocnik.Data("select id, idlekare, kodpojistovny, date(datumvysetreni) from dekurz"));
 			Assert.Contains("Bolest hlavy", Pomocnik.Data("select obsah from dekurz"));
@@ -101,7 +100,7 @@ namespace Ordinace.Tests
 
 			string text = null;
 			Dekurz(Pomocnik.Tlacitko("Yes"), VDekurzu(d => text = Box(d, 1).Text), Pis(1, ", zvraceni"));
-			Assert.Equal("Bolest hlavy", text.Trim());
+			Assert.Equal("Bolest hlavy a kašel", text.Trim());
 			Obsahuje(Pomocnik.Data("select obsah from dekurz"), "Bolest hlavy", ", zvraceni");
 		}
 

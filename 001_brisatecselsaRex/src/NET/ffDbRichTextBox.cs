@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
+using System.Text.RegularExpressions;
 
 namespace brisatec.selsaRex {
     /// <summary>
@@ -49,6 +50,15 @@ namespace brisatec.selsaRex {
         public bool ZmenaKdatabazi {
             get { return fZmenaKdatabazi; }
             set { fZmenaKdatabazi = value; }
+        }
+
+        /// <summary>
+        /// The text as RTF. Mono's RichTextBox writes a letter past Latin-1 as \'10D (č), which
+        /// no reader takes; such letters are written as \u269? here, which it reads back.
+        /// </summary>
+        public new string Rtf {
+            get { return Regex.Replace(base.Rtf, @"\\'(1[0-9A-F]{2})", m => "\\u" + Convert.ToInt32(m.Groups[1].Value, 16) + "?"); }
+            set { base.Rtf = value; }
         }
 
         protected override void OnTextChanged(EventArgs e) {
