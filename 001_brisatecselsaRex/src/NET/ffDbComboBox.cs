@@ -7,29 +7,9 @@ namespace brisatec.selsaRex {
     /// Combo box that carries its database field name, data type and load and save flags.
     /// </summary>
     public class ffDbComboBox : ComboBox {
-        private String fDbPole = "";
-        private OleDbType fTypDat;
-        private bool fNacitat = true;
-        private bool fUkladat = true;
-
-        public String dbPole {
-            get { return fDbPole; }
-            set { fDbPole = value; }
-        }
-
-        public OleDbType TypDat {
-            get { return fTypDat; }
-            set { fTypDat = value; }
-        }
-
-        public bool Nacitat {
-            get { return fNacitat; }
-            set { fNacitat = value; }
-        }
-
-        public bool Ukladat {
-            get { return fUkladat; }
-            set { fUkladat = value; }
-        }
+        public String dbPole { get; set; } = "";
+        public OleDbType TypDat { get; set; }
+        public bool Nacitat { get; set; } = true;
+        public bool Ukladat { get; set; } = true;
     }
 }

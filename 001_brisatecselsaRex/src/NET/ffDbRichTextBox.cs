@@ -9,48 +9,13 @@ namespace brisatec.selsaRex {
     /// while Inicializace is off, so that loading stored text does not count as an edit.
     /// </summary>
     public class ffDbRichTextBox : RichTextBox {
-        private String fDbPole = "";
-        private OleDbType fTypDat = OleDbType.VarChar;
-        private bool fNacitat = true;
-        private bool fUkladat = true;
-        private bool fSifrovat;
-        private bool fInicializace;
-        private bool fZmenaKdatabazi;
-
-        public String dbPole {
-            get { return fDbPole; }
-            set { fDbPole = value; }
-        }
-
-        public OleDbType TypDat {
-            get { return fTypDat; }
-            set { fTypDat = value; }
-        }
-
-        public bool Nacitat {
-            get { return fNacitat; }
-            set { fNacitat = value; }
-        }
-
-        public bool Ukladat {
-            get { return fUkladat; }
-            set { fUkladat = value; }
-        }
-
-        public bool Sifrovat {
-            get { return fSifrovat; }
-            set { fSifrovat = value; }
-        }
-
-        public bool Inicializace {
-            get { return fInicializace; }
-            set { fInicializace = value; }
-        }
-
-        public bool ZmenaKdatabazi {
-            get { return fZmenaKdatabazi; }
-            set { fZmenaKdatabazi = value; }
-        }
+        public String dbPole { get; set; } = "";
+        public OleDbType TypDat { get; set; } = OleDbType.VarChar;
+        public bool Nacitat { get; set; } = true;
+        public bool Ukladat { get; set; } = true;
+        public bool Sifrovat { get; set; }
+        public bool Inicializace { get; set; }
+        public bool ZmenaKdatabazi { get; set; }
 
         /// <summary>
         /// The text as RTF. Mono's RichTextBox writes a letter past Latin-1 as \'10D (č), which
@@ -62,7 +27,7 @@ namespace brisatec.selsaRex {
         }
 
         protected override void OnTextChanged(EventArgs e) {
-            if (!fInicializace) fZmenaKdatabazi = true;
+            if (!Inicializace) ZmenaKdatabazi = true;
             base.OnTextChanged(e);
         }
 
