@@ -144,8 +144,8 @@ namespace Ordinace.Tests
 			string hlavicka = null;
 			Dekurz(Pis(1, "Text"), Menu("změnaDataAČasuToolStripMenuItem"), Pomocnik.Okno("ZadaniDataCasu", f =>
 			{
-				Pomocnik.Prvky(f).OfType<ffDbDateTimePicker>().First().Value = new DateTime(2025, 12, 24, 9, 30, 0);
-				Pomocnik.Klikni(Pomocnik.Prvky(f).OfType<Button>().First(b => b.Text == "Uložit"));
+				f.Controls["datumvysetreni"].Text = "24.12.2025 9:30";
+				Pomocnik.Klikni(Pomocnik.Prvky(f).OfType<Button>().First(b => b.Text == "OK"));
 			}), VDekurzu(d => hlavicka = Pomocnik.Pole<Label>(d, "labelDatumCas").Text));
 			Assert.Equal("24.12.2025 09:30", hlavicka);
 			Assert.Equal("2025-12-24 09:30", Pomocnik.Data("select strftime('%Y-%m-%d %H:%M', datumvysetreni) from dekurz"));
