@@ -27,6 +27,7 @@ namespace Ordinace.Tests
 		static readonly AutoResetEvent hotovo = new AutoResetEvent(false);
 		static Action akce;
 		static string soubor;
+		static bool zaseknuto;
 		static Exception chyba;
 
 		/// <summary>
@@ -72,9 +73,11 @@ namespace Ordinace.Tests
 				vlaknoUI.SetApartmentState(ApartmentState.STA);
 				vlaknoUI.Start();
 			}
+			// A window that nobody answers keeps the thread: the test fails rather than hangs.
+			if (zaseknuto) throw new TimeoutException("An earlier test left a window open.");
 			akce = aAkce;
 			prace.Set();
-			hotovo.WaitOne();
+			if (!hotovo.WaitOne(TimeSpan.FromMinutes(2))) { zaseknuto = true; throw new TimeoutException("A window stayed open."); }
 			if (chyba != null) throw new Exception(chyba.Message, chyba);
 		}
 
