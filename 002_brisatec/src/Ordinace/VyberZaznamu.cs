@@ -120,15 +120,16 @@ namespace brisatec.Ordinace
 
 		private void vyber_Click(object sender, EventArgs e)
 		{
-			if (vybraneId() > 0 && otevri != null)
+			int id = vybraneId();
+			if (id == 0) return;
+			if (otevri != null)
 			{
-				int id = vybraneId();
 				otevri(id);
 				obnov(id);
 			}
-			else if (vybraneId() > 0)
+			else
 			{
-				Navrat = vybraneId();
+				Navrat = id;
 				DialogResult = DialogResult.OK;
 			}
 		}
