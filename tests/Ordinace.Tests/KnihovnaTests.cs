@@ -24,15 +24,13 @@ namespace Ordinace.Tests
 		static string Importuj(int aCo, string aSoubor, Action aPoVyberu = null)
 		{
 			string zprava = null;
-			Pomocnik.NaUI(() =>
+			Ovladani.SHlavnim(() =>
 			{
-				var hlavni = new Hlavni();
-				hlavni.Show();
+				var hlavni = (Hlavni)Application.OpenForms["Hlavni"];
 				Pomocnik.Odpovidej(Pomocnik.Tlacitko("Yes"),
 					f => { if (!Pomocnik.Soubor(aSoubor)(f)) return false; aPoVyberu?.Invoke(); return true; },
 					f => { if (!Pomocnik.Tlacitko("OK")(f)) return false; zprava = Pomocnik.Pole<string>(f, "msgbox_text"); return true; });
 				((ToolStripMenuItem)hlavni.MainMenuStrip.Items[0]).DropDownItems[aCo].PerformClick();
-				hlavni.Close();
 			});
 			return zprava;
 		}
@@ -97,13 +95,11 @@ namespace Ordinace.Tests
 		public void HlavniZacinaSLekaremNejnizsihoId()
 		{
 			Pomocnik.NovaDatabaze("insert into uzivatele (id, podpis) values (7, 'MUDr. Druhý');" + ukazka);
-			Pomocnik.NaUI(() =>
+			Ovladani.SHlavnim(() =>
 			{
-				var hlavni = new Hlavni();
-				hlavni.Show();
+				var hlavni = (Hlavni)Application.OpenForms["Hlavni"];
 				Assert.Equal(1, hlavni.uzivatel.IdLekare);
 				Assert.Equal(new[] { "Bílá", "Černý", "Novák", "Svobodová" }, hlavni.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["prijmeni"].Value));
-				hlavni.Close();
 			});
 		}
 
