@@ -2,6 +2,7 @@ using brisatec.Ordinace;
 using brisatec.selsaRex;
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -262,6 +263,60 @@ namespace Ordinace.Tests
 				Pomocnik.Okno("UskutecneneVykony", f => { novyUZamceneho = Pomocnik.Prvky(f).OfType<ToolStrip>().First().Items.Cast<ToolStripItem>().First(i => i.Text == "Nový").Available; f.Close(); }));
 			Assert.False(novyUZamceneho);
 			Assert.Equal("1|2|01021|1", Pomocnik.Data("select idpacienta, iddekurzu, kod, pocet from uskutecnenevykony"));
+		}
+
+		[Fact]
+		public void PoziceOknaASirkaSloupceSeObnovi()
+		{
+			Pomocnik.NovaDatabaze(Pacient);
+			Rectangle okno = Rectangle.Empty;
+			int sirka = 0;
+			bool cekej = true;
+			// The file's first save keeps the window alone, the next one its columns too.
+			Dekurz(VDekurzu(d => { d.Bounds = new Rectangle(40, 50, 700, 500); cekej = Application.OpenForms["Cekej"] != null; }));
+			Dekurz(VDekurzu(d => { okno = d.Bounds; Mrizka(d).Columns["datum"].Width = 150; }));
+			Dekurz(VDekurzu(d => sirka = Mrizka(d).Columns["datum"].Width));
+			Assert.Equal(new Rectangle(40, 50, 700, 500), okno);
+			Assert.Equal(150, sirka);
+			Assert.False(cekej);
+		}
+
+		[Fact]
+		public void TucneSlovoZustanePoZnovuOtevreni()
+		{
+			const string tucnyStarsi = "{\\rtf1\\ansi {\\b Vcera}\\par}";
+			Pomocnik.NovaDatabaze(Pacient + "INSERT INTO dekurz (idpacienta, idlekare, datumvysetreni, obsah) VALUES (1, 1, '2025-01-10 08:00:00', '" + tucnyStarsi + "');");
+			Dekurz(Pis(2, "Bolest hlavy"), VDekurzu(d => { Box(d, 2).Select(0, 6); Klikni(d, "Tučně"); }));
+			bool tucne = false, starsiTucne = false;
+			Dekurz(Pomocnik.Tlacitko("Yes"), VDekurzu(d =>
+			{
+				Box(d, 2).Select(0, 6);
+				tucne = Box(d, 2).SelectionFont.Bold;
+				Box(d, 1).Select(0, 5);
+				starsiTucne = Box(d, 1).SelectionFont.Bold;
+			}));
+			Assert.True(tucne);
+			Assert.True(starsiTucne);
+			Assert.Contains("\\b", Pomocnik.Data("select obsah from dekurz where id = 2"));
+			// Loading is no edit, so the older note is not written back.
+			Assert.Equal(tucnyStarsi, Pomocnik.Data("select obsah from dekurz where id = 1"));
+		}
+
+		[Fact]
+		public void ZamekZaznamuPriKliknutiNaObrazek()
+		{
+			Pomocnik.NovaDatabaze(Pacient + StarsiZaznam);
+			var zamky = new List<string>();
+			Action<Form> stav = d => zamky.Add(Box(d, 1).ReadOnly + " " + Box(d, 2).ReadOnly);
+			Dekurz(VDekurzu(d =>
+			{
+				Pomocnik.Klikni(Pomocnik.Prvky(d).First(p => p.Name == "pictureBox11"));
+				stav(d);
+				Pomocnik.Klikni(Pomocnik.Pole<PictureBox>(d, "pictureBox1"));
+				stav(d);
+			}), Na("Dekurz", d => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') })),
+				Pomocnik.Tlacitko("Yes"), VDekurzu(stav));
+			Assert.Equal(new[] { "False False", "False True", "False False" }, zamky);
 		}
 	}
 }

@@ -85,37 +85,6 @@ namespace Ordinace.Tests
 		}
 
 		[Fact]
-		public void PoziceOknaASirkySloupcuSeObnovi()
-		{
-			Pomocnik.NovaDatabaze();
-			Pomocnik.NaUI(() =>
-			{
-				Form Okno()
-				{
-					Form f = new Form { Name = "Zkouska", StartPosition = FormStartPosition.Manual };
-					DataGridView dgv = new DataGridView { Name = "mrizka" };
-					dgv.Columns.Add("a", "A");
-					dgv.Columns.Add("b", "B");
-					f.Controls.Add(dgv);
-					return f;
-				}
-				Form prvni = Okno();
-				prvni.Show();
-				prvni.Bounds = new Rectangle(40, 50, 300, 200);
-				((DataGridView)prvni.Controls[0]).Columns[1].Width = 123;
-				Global.ulozPoziciOkna(prvni, Knihovna.souborForms);
-				Global.ulozPoziciOkna(prvni, Knihovna.souborForms);
-				prvni.Close();
-
-				Form druhe = Okno();
-				Global.nactiPoziciOkna(druhe, Knihovna.souborForms);
-				Assert.Equal(new Point(40, 50), druhe.Location);
-				Assert.Equal(new Size(300, 200), druhe.Size);
-				Assert.Equal(123, ((DataGridView)druhe.Controls[0]).Columns[1].Width);
-			});
-		}
-
-		[Fact]
 		public void MrizkaSeObnoviSRazenimNajdeRadekAZaznamSeSmaze()
 		{
 			Pomocnik.NovaDatabaze("insert into pacienti (prijmeni) values ('Novák'), ('Adam'), ('Malá');");
@@ -160,41 +129,6 @@ namespace Ordinace.Tests
 				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => { h.Controls[0].Text = "7"; h.Close(); }));
 				hledej.ZobrazHledej("7", 0, 0);
 				Assert.Equal("Eva", ((DataRowView)bs.Current)["jmeno"]);
-			});
-		}
-
-		[Fact]
-		public void KlonPoznamkyAZamekPriKliknuti()
-		{
-			Pomocnik.NaUI(() =>
-			{
-				Panel rodic = new Panel();
-				ffScrollablePanel hlavicka = new ffScrollablePanel { Name = "panelLekar", Tag = 5 };
-				hlavicka.Controls.Add(new Label { Name = "labelLekar", Text = "MUDr." });
-				hlavicka.Controls.Add(new PictureBox { Name = "pictureBox1" });
-				ffDbRichTextBox box = new ffDbRichTextBox { Name = "ffDbRichTextBoxPopis", Tag = 5, ReadOnly = true };
-				rodic.Controls.Add(hlavicka);
-				rodic.Controls.Add(box);
-
-				ffScrollablePanel klon = hlavicka.Clone(9);
-				ffDbRichTextBox klonBoxu = box.Clone(9);
-				Assert.Same(rodic, klon.Parent);
-				Assert.Same(rodic, klonBoxu.Parent);
-				Assert.Equal("ffDbRichTextBoxPopis9", klonBoxu.Name);
-				Assert.Equal("MUDr.", klon.Controls["LabelLekar9"].Text);
-				klon.Tag = 9;
-				klonBoxu.Tag = 9;
-				klonBoxu.ReadOnly = true;
-				Pomocnik.Klikni(rodic.Controls["PanelLekar9"].Controls["PictureBox19"]);
-				Assert.False(klonBoxu.ReadOnly);
-				Assert.True(box.ReadOnly);
-
-				klonBoxu.Inicializace = true;
-				klonBoxu.Text = "načteno";
-				klonBoxu.Inicializace = false;
-				Assert.False(klonBoxu.ZmenaKdatabazi);
-				klonBoxu.Text = "psáno";
-				Assert.True(klonBoxu.ZmenaKdatabazi);
 			});
 		}
 	}

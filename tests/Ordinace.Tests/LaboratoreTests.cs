@@ -50,7 +50,7 @@ namespace Ordinace.Tests
 		}
 
 		[Fact]
-		public void ZadankaOtevrenaASmazanaSPolozkami()
+		public void ZadankaOtevrenaSPolozkami()
 		{
 			Pomocnik.NovaDatabaze(ciselnik +
 				"INSERT INTO laboratore (idpacienta, idlekare, datum, profil) VALUES (1, 1, '2024-02-02 08:30:00', 'P1 Lipidy'), (1, 1, '2024-03-03 09:00:00', 'GLU');" +
@@ -62,15 +62,11 @@ namespace Ordinace.Tests
 				Pomocnik.Odpovidej(
 					Na("Laboratore", f => { Radek(f, "profil", "P1 Lipidy"); Klavesa(f, Keys.Enter); }),
 					Na("LaboratorePolozky", f => { titulek = f.Text; obsah = Sloupec(f, "kod"); Klavesa(f, Keys.Escape); }),
-					Na("Laboratore", f => { Radek(f, "profil", "P1 Lipidy"); Klavesa(f, Keys.Delete); }),
-					Pomocnik.Tlacitko("Yes"),
 					Na("Laboratore", f => { Radek(f, "profil", "GLU"); Klavesa(f, Keys.Escape); }));
 				vybrana = Laboratore.spustLaboratore(1);
 			});
 			Assert.Contains("02.02.2024 08:30", titulek);
 			Assert.Equal("CHOL,TG", obsah);
-			Assert.Equal("2", Pomocnik.Data("select id from laboratore"));
-			Assert.Equal("2|GLU", Pomocnik.Data("select idzadanky, kod from laboratorepolozky"));
 			Assert.Equal(2, vybrana);
 		}
 

@@ -16,14 +16,30 @@ namespace brisatec.selsaRex {
         public bool Sifrovat { get; set; }
         public bool Inicializace { get; set; }
         public bool ZmenaKdatabazi { get; set; }
+        string rtfPredVytvorenim;
 
         /// <summary>
         /// The text as RTF. Mono's RichTextBox writes a letter past Latin-1 as \'10D (č), which
-        /// no reader takes; such letters are written as \u269? here, which it reads back.
+        /// no reader takes; such letters are written as \u269? here, which it reads back. RTF set
+        /// before the handle exists loses its character formatting under Mono when the handle is
+        /// created, so it is set again then.
         /// </summary>
         public new string Rtf {
             get { return Regex.Replace(base.Rtf, @"\\'(1[0-9A-F]{2})", m => "\\u" + Convert.ToInt32(m.Groups[1].Value, 16) + "?"); }
-            set { base.Rtf = value; }
+            set {
+                base.Rtf = value;
+                rtfPredVytvorenim = IsHandleCreated ? null : value;
+            }
+        }
+
+        protected override void OnHandleCreated(EventArgs e) {
+            base.OnHandleCreated(e);
+            if (rtfPredVytvorenim == null) return;
+            bool lInicializace = Inicializace;
+            Inicializace = true;
+            base.Rtf = rtfPredVytvorenim;
+            Inicializace = lInicializace;
+            rtfPredVytvorenim = null;
         }
 
         protected override void OnTextChanged(EventArgs e) {

@@ -44,7 +44,9 @@ namespace brisatec.Ordinace
 		public static void zastavCekacku()
 		{
 			if (cekacka == null) return;
-			cekacka.Close();
+			// Disposed, not closed: Mono leaves a window open that is closed while another one is
+			// being shown modal (the call comes from that window's Load).
+			cekacka.Dispose();
 			cekacka = null;
 		}
 	}

@@ -77,6 +77,9 @@ namespace brisatec.Ordinace
                     this.ffDbRichTextBoxPopis.Inicializace = true;
                     this.ffDbRichTextBoxPopis.Rtf = Global.ObjectToString(ld["obsah"]);
                     this.ffDbRichTextBoxPopis.Inicializace = false;
+                    // The header is renamed the same way, so that typing into this note when it is
+                    // locked finds it as "PanelLekar" + id.
+                    this.panelLekar.Name = "PanelLekar" + Global.ObjectToInteger(ld["id"]).ToString();
                     this.panelLekar.Top = topLocation;
                     this.panelLekar.Tag = Global.ObjectToInteger(ld["id"]);
                     topLocation = topLocation + this.panelLekar.Height;
@@ -98,6 +101,8 @@ namespace brisatec.Ordinace
                     // Clone receives the id. The labels inside the clone are then looked up as
                     // "LabelLekar" + id and "LabelDatumCas" + id.
                     ffScrollablePanel el = (ffScrollablePanel)this.panelLekar.Clone(Global.ObjectToInteger(ld["id"]));
+                    // The template may already carry an id in its name, so the clone is named anew.
+                    el.Name = "PanelLekar" + Global.ObjectToInteger(ld["id"]).ToString();
                     el.Parent = this.panelDekurz;
                     el.Top = topLocation;
                     el.Tag = Global.ObjectToInteger(ld["id"]);
@@ -147,14 +152,11 @@ namespace brisatec.Ordinace
             BindingSource b = new BindingSource();
             b.DataSource = brisatec.selsaRex.OleDb.dejData(textSelektu, Knihovna.pripojeniDatabaze, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { idPacienta });
             this.dataGridView1.DataSource = b;
-            Global.nactiPoziciOkna(this, Knihovna.souborForms);
-            // Closes the wait indicator that was opened before the inserts and queries.
-            Cekej.zastavCekacku();
         }
 
         /// <summary>
-        /// The grid's columns are set once the window is loaded (Mono makes them anew when the
-        /// window's handle is created).
+        /// The grid's columns are set, and then the saved position restored, once the window is
+        /// loaded (Mono makes the columns anew when the window's handle is created).
         /// </summary>
         private void Dekurz_Load(object sender, EventArgs e)
         {
@@ -175,11 +177,15 @@ namespace brisatec.Ordinace
 
             // Selects the row of the current note, so the menu handlers act on it by default.
             Global.GoToGridViewRow(dataGridView1, idNovehoZaznamu);
+
+            Global.nactiPoziciOkna(this, Knihovna.souborForms);
+            // Closes the wait indicator that was opened before the inserts and queries.
+            Cekej.zastavCekacku();
         }
 
         private void pictureBox1_Click(object sender, EventArgs e)
         {
-
+            panelLekar.ReturnPictureBox_Click(pictureBox1, e);
         }
 
         /// <summary>
@@ -296,7 +302,7 @@ namespace brisatec.Ordinace
 
         /// <summary>
         /// Saves the window position before closing, with the same file that was used to restore it
-        /// in the constructor.
+        /// when the window was loaded.
         /// </summary>
         private void Dekurz_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -437,6 +443,7 @@ namespace brisatec.Ordinace
             }
 
             ffScrollablePanel elklon = (ffScrollablePanel)panelLekar.Clone(idNovehoZaznamu);
+            elklon.Name = "PanelLekar" + idNovehoZaznamu.ToString();
             elklon.Parent = panelDekurz;
             elklon.Top = max;
             elklon.Tag = Global.ObjectToInteger(idNovehoZaznamu);

@@ -1,7 +1,6 @@
 using brisatec.selsaRex;
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -28,7 +27,6 @@ namespace brisatec.Ordinace
 		public ToolStripProgressBar toolStripProgressBar1;
 		public ToolStripStatusLabel toolStripStatusLabel1;
 		string textSelektu = "select titul, jmeno, prijmeni, rodnecislo, id from pacienti";
-		Hledej hledej = new Hledej();
 
 		static readonly string[] nazvyCiselniku = { "Klasifikace nemocí", "Sazebník výkonů", "Číselník léků", "Číselník IPLP",
 			"Zdravotnická technika", "Smluvní odbornosti", "Dopravní výkony", "Zdravotní pojišťovny", "PSČ", "IČPP",
@@ -41,10 +39,6 @@ namespace brisatec.Ordinace
 			BindingSource bs = new BindingSource();
 			bs.DataSource = OleDb.dejData(textSelektu, Knihovna.pripojeniDatabaze);
 			dataGridView1.DataSource = bs;
-			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
-			hledej.dgvHledej = dataGridView1;
-			hledej.foHledej = this;
-			Global.nactiPoziciOkna(this, Knihovna.souborForms);
 		}
 
 		/// <summary>
@@ -59,6 +53,7 @@ namespace brisatec.Ordinace
 			dataGridView1.Columns["rodnecislo"].HeaderText = "Rodné číslo";
 			dataGridView1.Columns["id"].Visible = false;
 			dataGridView1.Sort(dataGridView1.Columns["prijmeni"], ListSortDirection.Ascending);
+			Global.nactiPoziciOkna(this, Knihovna.souborForms);
 		}
 
 		/// <summary>
@@ -85,9 +80,6 @@ namespace brisatec.Ordinace
 
 		private void Hlavni_KeyDown(object sender, KeyEventArgs e)
 		{if (e.KeyCode == Keys.Return) otevriPacienta();}
-
-		private void Hlavni_KeyPress(object sender, KeyPressEventArgs e)
-		{if (e.KeyChar > 31) hledej.ZobrazHledej(e.KeyChar.ToString(), Left + Width - hledej.Width, Top + 65);}
 
 		private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
 		{if (e.KeyCode == Keys.Return) e.SuppressKeyPress = true;}
@@ -149,7 +141,6 @@ namespace brisatec.Ordinace
 			this.Shown += new EventHandler(this.Hlavni_Shown);
 			this.FormClosing += new FormClosingEventHandler(this.Hlavni_FormClosing);
 			this.KeyDown += new KeyEventHandler(this.Hlavni_KeyDown);
-			this.KeyPress += new KeyPressEventHandler(this.Hlavni_KeyPress);
 		}
 	}
 }

@@ -62,7 +62,6 @@ namespace brisatec.Ordinace
 			hledej.dvHledej = new DataView(bs.DataSource as DataTable);
 			hledej.dgvHledej = dataGridView1;
 			hledej.foHledej = this;
-			Cekej.zastavCekacku();
 		}
 
 		/// <summary>
@@ -89,6 +88,7 @@ namespace brisatec.Ordinace
 				dataGridView1.FirstDisplayedScrollingRowIndex = radkaIndex;
 			}
 			Global.nactiPoziciOkna(this, Knihovna.souborForms);
+			Cekej.zastavCekacku();
 		}
 
 		private void HmotnostVyska_FormClosing(object sender, FormClosingEventArgs e)

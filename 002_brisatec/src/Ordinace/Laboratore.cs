@@ -7,8 +7,7 @@ namespace brisatec.Ordinace
 {
 	/// <summary>
 	/// A patient's lab requests: Insert makes a new one (now, the doctor of the main window) and
-	/// opens its contents, Enter or a double-click opens the contents of the selected one, Delete
-	/// removes a request with its items.
+	/// opens its contents, Enter or a double-click opens the contents of the selected one.
 	/// </summary>
 	public class Laboratore : VyberZaznamu
 	{
@@ -22,7 +21,6 @@ namespace brisatec.Ordinace
 		{
 			idPacienta = aIdPacienta;
 			novy = novaZadanka;
-			smaz = smazZadanku;
 			otevri = otevriZadanku;
 		}
 
@@ -52,14 +50,6 @@ namespace brisatec.Ordinace
 				true);
 			otevriZadanku(id);
 			return id;
-		}
-
-		bool smazZadanku(int aId)
-		{
-			if (Global.Dotaz("Smazat žádanku dne \"" + datumZadanky(aId).ToString("dd.MM.yyyy HH:mm") + "\" i s jejím obsahem ?") != DialogResult.Yes) return false;
-			Global.SmazZaznam("laboratorepolozky", aId, Knihovna.pripojeniDatabaze, "idzadanky");
-			Global.SmazZaznam("laboratore", aId, Knihovna.pripojeniDatabaze);
-			return true;
 		}
 	}
 }

@@ -54,7 +54,6 @@ namespace brisatec.Ordinace
             hledej.dvHledej = new DataView(bS.DataSource as DataTable);
             hledej.dgvHledej = dataGridView1;
             hledej.foHledej = this;
-            Cekej.zastavCekacku();
         }
 
         /// <summary>
@@ -76,6 +75,7 @@ namespace brisatec.Ordinace
             // The position is restored after the columns are set up, and it is saved again when
             // the form closes.
             Global.nactiPoziciOkna(this, Knihovna.souborForms);
+            Cekej.zastavCekacku();
         }
 
         private void LaboratorePolozky_FormClosing(object sender, FormClosingEventArgs e)

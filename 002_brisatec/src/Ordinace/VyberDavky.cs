@@ -60,7 +60,6 @@ namespace brisatec.Ordinace
             hledej.dvHledej = new DataView(bs.DataSource as DataTable);
             hledej.dgvHledej = dataGridView1;
             hledej.foHledej = this;
-            Cekej.zastavCekacku();
         }
 
         /// <summary>
@@ -78,6 +77,7 @@ namespace brisatec.Ordinace
             dataGridView1.Columns["id"].Visible = false;
             dataGridView1.Sort(dataGridView1.Columns["davka"], System.ComponentModel.ListSortDirection.Ascending);
             selsaRex.Global.nactiPoziciOkna(this, Knihovna.souborForms);
+            Cekej.zastavCekacku();
         }
 
         private void
@@ -91,8 +91,8 @@ namespace brisatec.Ordinace
 
         private void VyberDavky_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Position is saved on every close, including Cancel and Escape, and read back by the
-            // constructor.
+            // Position is saved on every close, including Cancel and Escape, and read back when the
+            // window loads.
             selsaRex.Global.ulozPoziciOkna(this, Knihovna.souborForms);
         }
 

@@ -11,20 +11,17 @@ namespace brisatec.Ordinace
 {
 	/// <summary>
 	/// The list-and-pick window that the named pickers share: a grid of one select, Hledej on any
-	/// key, Enter or a double-click picks the row and returns its id, Escape closes. Insert and
-	/// Delete work where the picker gives them (novy returns the new row's id, smaz deletes the
-	/// row of an id and says whether it did). Where it gives otevri, Enter or a double-click opens
-	/// the row with it instead of picking it, and the window stays open.
+	/// key, Enter or a double-click picks the row and returns its id, Escape closes. Insert works
+	/// where the picker gives novy, which returns the new row's id. Where it gives otevri, Enter or
+	/// a double-click opens the row with it instead of picking it, and the window stays open.
 	/// </summary>
 	public class VyberZaznamu : Form
 	{
-		protected DataGridView dataGridView1;
-		protected ToolStrip toolStrip1;
+		DataGridView dataGridView1;
+		ToolStrip toolStrip1;
 		protected Func<int> novy;
-		protected Func<int, bool> smaz;
 		protected Action<int> otevri;
 		ToolStripButton tlacitkoNovy;
-		ToolStripButton tlacitkoSmazat;
 		ToolStripButton tlacitkoVybrat;
 		Hledej hledej = new Hledej();
 		string textSelektu;
@@ -76,13 +73,12 @@ namespace brisatec.Ordinace
 		public int spust()
 		{
 			tlacitkoNovy.Visible = novy != null;
-			tlacitkoSmazat.Visible = smaz != null;
 			if (otevri != null) tlacitkoVybrat.Text = "Otevřít";
 			Form vlastnik = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != this);
 			if (ShowDialog(vlastnik) == DialogResult.OK) return Navrat; else return 0;
 		}
 
-		protected void obnov(int aId)
+		void obnov(int aId)
 		{
 			Global.RefreshGridView(dataGridView1, textSelektu, Knihovna.pripojeniDatabaze, nazvyParametru, typyParametru, hodnotyParametru);
 			Global.GoToGridViewRow(dataGridView1, aId);
@@ -105,8 +101,6 @@ namespace brisatec.Ordinace
 					vyber_Click(sender, e); break;
 				case Keys.Insert:
 					if (novy != null) novy_Click(sender, e); break;
-				case Keys.Delete:
-					if (smaz != null) smazat_Click(sender, e); break;
 				case Keys.Escape:
 					Close(); break;
 			}
@@ -140,11 +134,6 @@ namespace brisatec.Ordinace
 			if (id > 0) obnov(id);
 		}
 
-		private void smazat_Click(object sender, EventArgs e)
-		{
-			if (vybraneId() > 0 && smaz(vybraneId())) obnov(0);
-		}
-
 		private void hledej_Click(object sender, EventArgs e)
 		{
 			string polozkaKey = "";
@@ -156,10 +145,8 @@ namespace brisatec.Ordinace
 		{
 			this.toolStrip1 = new ToolStrip();
 			this.tlacitkoNovy = new ToolStripButton("Nový", null, new EventHandler(this.novy_Click)) { ToolTipText = "Klávesa [Insert]" };
-			this.tlacitkoSmazat = new ToolStripButton("Smazat", null, new EventHandler(this.smazat_Click)) { ToolTipText = "Klávesa [Delete]" };
 			this.toolStrip1.Items.AddRange(new ToolStripItem[] {
 				this.tlacitkoNovy,
-				this.tlacitkoSmazat,
 				new ToolStripButton("Hledej", null, new EventHandler(this.hledej_Click)) { ToolTipText = "Libovolná klávesa" },
 				this.tlacitkoVybrat = new ToolStripButton("Vybrat", null, new EventHandler(this.vyber_Click)) { ToolTipText = "Klávesa [Enter]" },
 				new ToolStripButton("Konec", null, (s, e) => Close()) { ToolTipText = "Klávesa [Esc]" }});

@@ -106,7 +106,7 @@ namespace brisatec.Ordinace
 
 	/// <summary>
 	/// The patient's performed services. An unlocked note's id lets a service from the code list
-	/// be added to that note and one of the note's services be deleted; with 0 the list only shows.
+	/// be added to that note; with 0 the list only shows.
 	/// </summary>
 	public class UskutecneneVykony : VyberZaznamuPacienta
 	{
@@ -122,8 +122,6 @@ namespace brisatec.Ordinace
 				return OleDb.provedPrikaz("insert into uskutecnenevykony (idpacienta, iddekurzu, datum, kod, pocet) values (@idpacienta, @iddekurzu, @datum, @kod, @pocet)", Knihovna.pripojeniDatabaze,
 					new[] { "idpacienta", "iddekurzu", "datum", "kod", "pocet" }, new[] { OleDbType.Integer, OleDbType.Integer, OleDbType.Date, OleDbType.VarChar, OleDbType.Integer }, new object[] { aIdPacienta, aIdDekurzu, datum, kod, 1 }, true);
 			};
-			smaz = id => Global.Dotaz("Smazat vybraný výkon ?") == DialogResult.Yes && OleDb.provedPrikaz("delete from uskutecnenevykony where id = @id and iddekurzu = @iddekurzu", Knihovna.pripojeniDatabaze,
-				new[] { "id", "iddekurzu" }, new[] { OleDbType.Integer, OleDbType.Integer }, new object[] { id, aIdDekurzu }, false) > 0;
 		}
 
 		public static int spustUskutecneneVykony(int aIdPacienta, int aIdDekurzu) { return new UskutecneneVykony(aIdPacienta, aIdDekurzu).spust(); }
