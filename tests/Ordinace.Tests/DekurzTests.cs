@@ -70,6 +70,14 @@ namespace Ordinace.Tests
 		}
 
 		/// <summary>
+		/// A key typed into the note's box, which asks first when the note is locked.
+		/// </summary>
+		static Func<Form, bool> Stisk(int aId)
+		{
+			return Na("Dekurz", d => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, aId), new object[] { new KeyPressEventArgs('x') }));
+		}
+
+		/// <summary>
 		/// Each part stands in the text.
 		/// </summary>
 		static void Obsahuje(string aText, params string[] aCasti)
@@ -161,7 +169,7 @@ namespace Ordinace.Tests
 			string zprava = null;
 			bool zamceno = false;
 			Dekurz(Pomocnik.Tlacitko("Yes"), VDekurzu(d => { zamceno = Box(d, 2).ReadOnly; Box(d, 2).Focus(); }), Menu("sedimentaceToolStripMenuItem"), Vyber("Sedimentace"), Zprava(t => zprava = t),
-				Na("Dekurz", d => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') })),
+				Stisk(2),
 				Pomocnik.Tlacitko("Yes"), Pis(2, " doplneno"));
 			Assert.True(zamceno);
 			Assert.Equal("Nelze vložit, vybrané pole je zamknuté !", zprava);
@@ -314,7 +322,7 @@ namespace Ordinace.Tests
 				stav(d);
 				Pomocnik.Klikni(Pomocnik.Pole<PictureBox>(d, "pictureBox1"));
 				stav(d);
-			}), Na("Dekurz", d => typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Box(d, 2), new object[] { new KeyPressEventArgs('x') })),
+			}), Stisk(2),
 				Pomocnik.Tlacitko("Yes"), VDekurzu(stav));
 			Assert.Equal(new[] { "False False", "False True", "False False" }, zamky);
 		}
