@@ -120,6 +120,19 @@ namespace brisatec.selsaRex
         }
         //################################################################################
 
+        /// <summary>
+        /// Typ OleDb k typu pole, který nemá vlastní větev: ke jménu typu .NET ze schématu
+        /// (System.Decimal, System.Int16, System.Byte) i ke jménu typu OleDb.
+        /// </summary>
+        static private OleDbType dejTypOleDb(string aTyp)
+        {
+            aTyp = aTyp.Replace("System.", "");
+            if (aTyp == "Int16") return OleDbType.SmallInt;
+            if (aTyp == "Byte") return OleDbType.UnsignedTinyInt;
+            return (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
+        }
+        //################################################################################
+
         static public string dejTypPole(DataTable aSchema, string aNazevPole)
         {
             string aTypPole = "";
@@ -985,8 +998,8 @@ namespace brisatec.selsaRex
                                             try
                                             {
                                                 if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                                (aSeznamKomponent[i] as ffDbComboBox).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
-                                                (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetString(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString()));
+                                                (aSeznamKomponent[i] as ffDbComboBox).TypDat = dejTypOleDb(aTyp);
+                                                (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
                                             }
                                             catch
                                             {
@@ -1071,8 +1084,8 @@ namespace brisatec.selsaRex
                                             try
                                             {
                                                 if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                                (aSeznamKomponent[i] as ffdbTextBox).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
-                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetString(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString()));
+                                                (aSeznamKomponent[i] as ffdbTextBox).TypDat = dejTypOleDb(aTyp);
+                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
                                             }
                                             catch
                                             {
@@ -1126,7 +1139,7 @@ namespace brisatec.selsaRex
                                                 try
                                                 {
                                                     if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                                    (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
+                                                    (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = dejTypOleDb(aTyp);
                                                 }
                                                 catch
                                                 {
@@ -1241,7 +1254,7 @@ namespace brisatec.selsaRex
                     if (((aSeznamKomponent[i] as ffDbComboBox).Ukladat && (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim().Length > 0))
                     {
                         aPoleParametru.Add((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim());
-                        if ((aSeznamKomponent[i] as ffDbComboBox).TypDat == OleDbType.VarChar)
+                        if ((aSeznamKomponent[i] as ffDbComboBox).TypDat != OleDbType.Integer)
                         {
                             aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbComboBox).Text);
                             aVelikosti.Add((aSeznamKomponent[i] as ffDbComboBox).MaxLength);
@@ -1454,6 +1467,7 @@ namespace brisatec.selsaRex
             OleDbDataReader aDataReader = aPrikazDatabaze.ExecuteReader();
 
             DataTable aSchema = aDataReader.GetSchemaTable();
+            aDataReader.Close();
 
             //sestavím si seznam ovládacích prvků, přímo řadících se do formu
             List<Control> aSeznamKomponent = new List<Control>();
@@ -1518,7 +1532,7 @@ namespace brisatec.selsaRex
                                 try
                                 {
                                     if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                    (aSeznamKomponent[i] as ffdbTextBox).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
+                                    (aSeznamKomponent[i] as ffdbTextBox).TypDat = dejTypOleDb(aTyp);
                                 }
                                 catch
                                 {
@@ -1568,7 +1582,7 @@ namespace brisatec.selsaRex
                                 try
                                 {
                                     if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                    (aSeznamKomponent[i] as ffDbRichTextBox).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
+                                    (aSeznamKomponent[i] as ffDbRichTextBox).TypDat = dejTypOleDb(aTyp);
                                 }
                                 catch
                                 {
@@ -1602,6 +1616,10 @@ namespace brisatec.selsaRex
                                 case "System.Int32":
                                     (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = OleDbType.Integer;
                                     break;
+                                case "Double":
+                                case "System.Double":
+                                    (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = OleDbType.Double;
+                                    break;
                                 case "Boolean":
                                 case "System.Boolean":
                                     (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = OleDbType.Boolean;
@@ -1614,7 +1632,7 @@ namespace brisatec.selsaRex
                                     try
                                     {
                                         if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
-                                        (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = (OleDbType)Enum.Parse(typeof(OleDbType), aTyp, true);
+                                        (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).TypDat = dejTypOleDb(aTyp);
                                     }
                                     catch
                                     {

@@ -11,7 +11,8 @@ namespace System.Data.OleDb
 {
     /// <summary>
     /// The rows of a query, read at once, with the types that Access gives: Long as Int32,
-    /// Double as Double, Text and Memo as String, Date/Time as DateTime, Yes/No as Boolean.
+    /// Integer (SMALLINT) as Int16, Double as Double, Text and Memo as String, Date/Time as
+    /// DateTime, Yes/No as Boolean.
     /// A table column takes its type from its declared SQLite type; a computed column from its
     /// values (whole numbers as Int32, any fraction makes it Double).
     /// </summary>
@@ -119,6 +120,7 @@ namespace System.Data.OleDb
 
         private static Type TypeOfDeclaration(string declaredType)
         {
+            if (declaredType.StartsWith("SMALLINT")) return typeof(short);
             if (declaredType.Contains("INT")) return typeof(int);
             if (declaredType.StartsWith("DOUBLE") || declaredType.StartsWith("REAL") || declaredType.StartsWith("FLOAT")) return typeof(double);
             if (declaredType.StartsWith("BIT") || declaredType.StartsWith("BOOL")) return typeof(bool);

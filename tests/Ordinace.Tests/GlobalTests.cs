@@ -1,9 +1,9 @@
 using brisatec.Ordinace;
 using brisatec.selsaRex;
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -23,7 +23,6 @@ namespace Ordinace.Tests
 			poznamka = new ffdbTextBox { dbPole = "poznamka", Sifrovat = true };
 			skryte = new ffDbBlackBox();
 			skryte.Items.Add("idpacienta");
-			skryte.Size = new Size(20, 20);
 			skryte.HodnotaDleNazvu("idpacienta").Nacitat = true;
 			skryte.HodnotaDleNazvu("idpacienta").Ukladat = true;
 			skryte.HodnotaDleNazvu("idpacienta").dbHodnota = 7;
@@ -60,6 +59,35 @@ namespace Ordinace.Tests
 				Assert.Equal("tajné", poznamka2.Text);
 				Assert.Equal(7, skryte2.HodnotaDleNazvu("idpacienta").dbHodnota);
 			});
+		}
+
+		/// <summary>
+		/// A combo box bound to a Double column and a text box bound to an Integer (Int16) column
+		/// load and save their own values, with no error box.
+		/// </summary>
+		[Fact]
+		public void PoleDalsichTypuSeNactouAUlozi()
+		{
+			Pomocnik.NovaDatabaze("create table pocty (id INTEGER PRIMARY KEY AUTOINCREMENT, vaha DOUBLE, pocet SMALLINT); insert into pocty (vaha, pocet) values (70.5, 3);");
+			bool hlaska = false;
+			Pomocnik.NaUI(() =>
+			{
+				Form f = new Form();
+				var vaha = new ffDbComboBox { dbPole = "vaha" };
+				var pocet = new ffdbTextBox { dbPole = "pocet" };
+				f.Controls.AddRange(new Control[] { vaha, pocet });
+				Func<Form, bool> ok = o => hlaska = Pomocnik.Tlacitko("OK")(o);
+				Pomocnik.Odpovidej(ok, ok);
+				Global.PrazdnePoleFormu(f, "pocty", Knihovna.pripojeniDatabaze);
+				Global.NaplnPoleFormu(f, "pocty", 1, Knihovna.pripojeniDatabaze);
+				Assert.Equal("70,5", vaha.Text);
+				Assert.Equal("3", pocet.Text);
+				vaha.Text = "72,5";
+				pocet.Text = "5";
+				Global.UlozPoleFormu(f, "pocty", Global.akceTabulky.atEditace, Knihovna.pripojeniDatabaze, 1);
+			});
+			Assert.False(hlaska);
+			Assert.Equal("72.5|5", Pomocnik.Data("select vaha, pocet from pocty"));
 		}
 
 		[Fact]

@@ -21,6 +21,7 @@ namespace brisatec.selsaRex {
         public Zaznam HodnotaDleNazvu(string aNazevPromenne)
         {
             int lIndex = hledejDleNazvu(aNazevPromenne);
+            if (lIndex >= fZaznamy.Count) ffDbBlackBox_SizeChanged(this, EventArgs.Empty);
 
             if (lIndex > -1)
                 return fZaznamy[lIndex];
@@ -62,8 +63,8 @@ namespace brisatec.selsaRex {
         }
 
         /// <summary>
-        /// Records are created only when the size changes, so items added afterwards have no record
-        /// until the next resize.
+        /// Records are created when the size changes, and when an item that has none yet is looked
+        /// up by name.
         /// </summary>
         private void ffDbBlackBox_SizeChanged(object sender, EventArgs e) {
             Zaznam lZaznam;

@@ -54,8 +54,6 @@ namespace brisatec.Ordinace
 		{
 			if (skrytaPole == null) Controls.Add(skrytaPole = new ffDbBlackBox());
 			skrytaPole.Items.Add(aDbPole);
-			// The black box makes a record for each item only when its size changes.
-			skrytaPole.Height++;
 			skrytaPole.HodnotaDleNazvu(aDbPole).Nacitat = true;
 			skrytaPole.HodnotaDleNazvu(aDbPole).Ukladat = true;
 			skrytaPole.HodnotaDleNazvu(aDbPole).dbHodnota = aHodnota;
