@@ -57,12 +57,13 @@ namespace brisatec.Ordinace
                 // blank.
                 novyZaznam = true;
             }
-            string dotazPotomTop = "select datumvysetreni, id, datumvysetreni, obsah, idlekare, storno from dekurz as d where (idpacienta = @idpacienta)";
+            string dotazPotomTop = "select datumvysetreni, id, datumvysetreni, obsah, idlekare, storno from dekurz as d where (idpacienta = @idpacienta) order by datumvysetreni";
             ole = Knihovna.pripojeniDatabaze;
             DataTable dt = brisatec.selsaRex.OleDb.dejData(dotazPotomTop, ole, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { aIdPacienta });
-            // The layout depends on the row order, because topLocation only grows. Each note adds
-            // its header height and then its box height. For example, a 31 px header followed by a
-            // 150 px box moves the next note down by 181 px.
+            // The notes are stacked by date, the oldest at the top. The layout depends on the row
+            // order, because topLocation only grows. Each note adds its header height and then its
+            // box height. For example, a 31 px header followed by a 150 px box moves the next note
+            // down by 181 px.
             foreach (DataRow ld in dt.Rows)
             {
                 // The note being written reuses the designer's header and box. Every other note
@@ -339,9 +340,8 @@ namespace brisatec.Ordinace
             if (this.dataGridView1.SelectedRows.Count == 1)
             {
                 string hlaska;
-                // The hard cast needs storno to be a real boolean in the grid. A DBNull value
-                // would throw here.
-                if ((bool)this.dataGridView1["storno", this.dataGridView1.SelectedCells[0].RowIndex].Value)
+                // A null storno counts as not cancelled.
+                if (Global.ObjectToBool(this.dataGridView1["storno", this.dataGridView1.SelectedCells[0].RowIndex].Value))
                     hlaska = "Zrušit storno záznamu z \"" + this.dataGridView1["datum", this.dataGridView1.SelectedCells[0].RowIndex].Value + " " + this.dataGridView1["cas", this.dataGridView1.SelectedCells[0].RowIndex].Value + "\" ?";
                 else hlaska = "Stornovat záznam z \"" + this.dataGridView1["datum", this.dataGridView1.SelectedCells[0].RowIndex].Value + " " + this.dataGridView1["cas", this.dataGridView1.SelectedCells[0].RowIndex].Value + "\" ?";
 
@@ -350,7 +350,7 @@ namespace brisatec.Ordinace
                     Cekej.spustCekacku();
                     // The new value is the inverse of what the grid shows. A stale grid would
                     // therefore flip the flag the wrong way.
-                    brisatec.selsaRex.OleDb.provedPrikaz("UPDATE dekurz SET storno = @storno where (id = @id)", Knihovna.pripojeniDatabaze, new string[] { "storno", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Boolean, OleDbType.Integer }, new object[] { !(bool)this.dataGridView1["storno", this.dataGridView1.SelectedCells[0].RowIndex].Value, (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value }, false);
+                    brisatec.selsaRex.OleDb.provedPrikaz("UPDATE dekurz SET storno = @storno where (id = @id)", Knihovna.pripojeniDatabaze, new string[] { "storno", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Boolean, OleDbType.Integer }, new object[] { !Global.ObjectToBool(this.dataGridView1["storno", this.dataGridView1.SelectedCells[0].RowIndex].Value), (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value }, false);
                     // The header is refreshed before the grid reload, while the selected cell
                     // still points at the same row.
                     obnovaRamce((int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value);
@@ -633,9 +633,8 @@ namespace brisatec.Ordinace
                             rt.Text = "\nDLOUHODOBÉ NEMOCI: \n" + Global.ObjectToString(dd["diagnozakod"]) + " - " + Global.ObjectToString(dd["diagnozanazev"]) + "\n" + Global.ObjectToString(dd["poznamka"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "DLOUHODOBÉ NEMOCI:".Length + 1;
-                            // The size argument takes the box font's Height, which is measured in
-                            // pixels.
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            // The size argument takes the box font's Size, in points.
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             // Moving the caret to the end first makes SelectedRtf append rather
                             // than overwrite a selection.
@@ -672,7 +671,7 @@ namespace brisatec.Ordinace
                             rt.Text = rt.Text + "\n";
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "TRVALE UŽÍVANÉ LÉKY:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -712,7 +711,7 @@ namespace brisatec.Ordinace
                             rt.Text = rt.Text + "\n";
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "ALERGIE A RIZIKA:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -742,7 +741,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nOČKOVÁNÍ: " + Global.ObjectToString(dd["nazev"]) + ", dávka: " + Global.ObjectToInteger(dd["davka"]).ToString() + ", datum: " + Global.ObjectToDateTime(dd["datum"]).ToString("dd.MM.yyyy") + ", šarže: " + Global.ObjectToString(dd["sarze"]) + ", expirace: " + Global.ObjectToDateTime(dd["expirace"]).ToString("dd.MM.yyyy");
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "OČKOVÁNÍ:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -770,7 +769,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nINFEKČNÍ ONEMOCNÉNÍ: " + Global.ObjectToString(dd["rokmesic"]) + ", diag: " + Global.ObjectToString(dd["koddiagnozy"]) + ", " + Global.ObjectToString(dd["nazevdiagnozy"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "INFEKČNÍ ONEMOCNÉNÍ:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -859,7 +858,7 @@ namespace brisatec.Ordinace
                                     rt.SelectionLength = "Nynější onemocnění:".Length + 1;
                                     break;
                             }
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -887,7 +886,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nDISPENZARIZACE: " + Global.ObjectToString(dd["kodskupiny"]) + ", " + Global.ObjectToString(dd["nazev"]) + ", diag.: " + Global.ObjectToString(dd["diagnozakod"]) + ", " + Global.ObjectToString(dd["diagnozanazev"]) + ", od: " + Global.ObjectToDateTime(dd["od"]).ToString("dd.MM.yyyy");
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "DISPENZARIZACE:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -915,7 +914,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nHOSPITALIZACE: " + Global.ObjectToDateTime(dd["od"]).ToString("dd.MM.yyyy") + " - " + Global.ObjectToDateTime(dd["do"]).ToString("dd.MM.yyyy") + ", diag.: " + Global.ObjectToString(dd["diagnozakod"]) + ", " + Global.ObjectToString(dd["poznamka"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "HOSPITALIZACE:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -1063,7 +1062,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nPN: " + Global.ObjectToString(dd["cislo"]).ToString() + " " + Global.ObjectToDateTime(dd["neschopenod"]).ToString("dd.MM.yyyy") + " - dg.: " + Global.ObjectToString(dd["koddiagnozy"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "PN:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -1095,7 +1094,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nRecept: " + Global.ObjectToDateTime(dd["datum"]).ToString("dd.MM.yyyy") + " - Léky: " + Global.ObjectToString(dd["kodrec1"]) + " " + Global.ObjectToString(dd["kodrec2"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "Recept:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;
@@ -1126,7 +1125,7 @@ namespace brisatec.Ordinace
                             rt.Text = "\nRegulační poplatek: " + Global.ObjectToDateTime(dd["datumplatby"]).ToString("dd.MM.yyyy") + " - Výkon: " + Global.ObjectToString(dd["vykon"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "Regulační poplatek:".Length + 1;
-                            rt.SelectionFont = new Font("Arial", rt.Font.Height, FontStyle.Bold);
+                            rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
                             rt.SelectionLength = 0;
                             d.Select(d.TextLength, 0);
                             d.SelectedRtf = rt.Rtf;

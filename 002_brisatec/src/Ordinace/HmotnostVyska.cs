@@ -32,9 +32,11 @@ namespace brisatec.Ordinace
 		/// </summary>
 		public static int spustHmotnostVyska(int aIdPacienta)
 		{
-			HmotnostVyska hmotnostVyska = new HmotnostVyska(aIdPacienta);
-			Form foDekurz = Application.OpenForms["Dekurz"];
-			if (hmotnostVyska.ShowDialog(foDekurz) == DialogResult.OK) return hmotnostVyska.Navrat; else return 0;
+			using (HmotnostVyska hmotnostVyska = new HmotnostVyska(aIdPacienta))
+			{
+				Form foDekurz = Application.OpenForms["Dekurz"];
+				if (hmotnostVyska.ShowDialog(foDekurz) == DialogResult.OK) return hmotnostVyska.Navrat; else return 0;
+			}
 		}
 
 		/// <summary>

@@ -190,6 +190,7 @@ namespace brisatec.Ordinace
                                         int xco = 0;
                                         while (xml.Read()) { xco++; }
                                         xml.ResetState();
+                                        xml.Close();
                                         aProgress.Minimum = 0;
                                         aProgress.Maximum = xco;
                                         aProgress.Value = pocet;
@@ -230,6 +231,7 @@ namespace brisatec.Ordinace
                                     if (aCo == 13)
                                     {
                                         xml = new XmlTextReader(new StreamReader(soubor, encoding));
+                                        using (xml)
                                         while (xml.Read())
                                         {
                                             bool ok = false;
@@ -916,6 +918,7 @@ namespace brisatec.Ordinace
             object[] args = new object[2] { provider, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dtemp + ";Jet OLEDB:Engine Type=5" };
             try
             {
+                if (File.Exists(dtemp)) File.Delete(dtemp);
                 o.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, o, args);
             }
             catch { chyba = true; Global.Varovani("Operace se nezdařila, aplikace nemůže zajistit potřebný výhradní přístup k databázi !"); }
@@ -973,9 +976,10 @@ namespace brisatec.Ordinace
                         urlSrc = url + src;
                         m_web.DownloadFile(urlSrc, cestaBase + src);
                     }
+                    src = "MRG.Controls.UI.dll";
                     if (!File.Exists(cestaBase + src))
                     {
-                        if (!File.Exists(Application.ExecutablePath + "\\MRG.Controls.UI.dll"))
+                        if (!File.Exists(cestaBase + src))
                         {
                             urlSrc = url + src;
                             m_web.DownloadFile(urlSrc, cestaBase + src);

@@ -32,6 +32,7 @@ namespace brisatec.Ordinace
             var F = new LaboratorePolozky(aIdZadanky, datumZadanky);
             F.Text = "Obsah žádanky dne \"" + datumZadanky.ToString("dd.MM.yyyy HH:mm") + "\" na labor. vyšetření";
             F.ShowDialog(Application.OpenForms["Hlavni"]);
+            F.Dispose();
         }
 
         string textSelektu = "select kod, nazev, jednotka, dolnimez, hornimez, hodnota, id from laboratorepolozky where idzadanky = @idzadanky";

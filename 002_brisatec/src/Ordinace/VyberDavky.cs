@@ -32,6 +32,7 @@ namespace brisatec.Ordinace
                 // 0 when the dialog is cancelled or closed.
                 vysl = (int)vd.dataGridView1["id", vd.dataGridView1.SelectedCells[0].RowIndex].Value;
             }
+            vd.Dispose();
             return vysl;
         }
         string

@@ -395,12 +395,10 @@ namespace brisatec.Tisk
                 // including the case where no branch matched.
                 reportViewer1.LocalReport.DisplayName = aReportDisplayName;
                 this.Text = "Náhled sestavy - " + aReportDisplayName;
-                // ReportPath and ReportEmbeddedResource both receive the same short file name. The
-                // designer sets the embedded resource to a namespace-qualified name
-                // ("brisatec.Ordinace.rpDiagnozy.rdlc"), so which of the two the viewer ends up
-                // loading depends on how the .rdlc is deployed.
+                // The embedded resource, set last, is the one the viewer loads: its name is
+                // namespace-qualified, as the designer sets it ("brisatec.Ordinace.rpDiagnozy.rdlc").
                 reportViewer1.LocalReport.ReportPath = aReportResource;
-                reportViewer1.LocalReport.ReportEmbeddedResource = aReportResource;
+                reportViewer1.LocalReport.ReportEmbeddedResource = "brisatec.Ordinace." + aReportResource;
                 reportViewer1.SetDisplayMode(DisplayMode.PrintLayout);
                 reportViewer1.DocumentMapCollapsed = true;
 
