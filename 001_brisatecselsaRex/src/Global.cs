@@ -55,8 +55,7 @@ namespace brisatec.selsaRex
         static public string verzeAplikace(string aExeSoubor)
         {
             //čtení informací o exe souboru
-            FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(aExeSoubor);
-            return myFileVersionInfo.ProductVersion;
+            return FileVersionInfo.GetVersionInfo(aExeSoubor).ProductVersion;
         }
         //################################################################################
 
@@ -83,25 +82,25 @@ namespace brisatec.selsaRex
 
         static public DialogResult Dotaz(string aTextDotazu)
         {
-            return MessageBox.Show((Form)Application.OpenForms["Hlavni"], aTextDotazu, "brisatec ORDINACE", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            return MessageBox.Show(Application.OpenForms["Hlavni"], aTextDotazu, "brisatec ORDINACE", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
         }
         //################################################################################
 
         static public DialogResult Info(string aTextInfa)
         {
-            return MessageBox.Show((Form)Application.OpenForms["Hlavni"], aTextInfa, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
+            return MessageBox.Show(Application.OpenForms["Hlavni"], aTextInfa, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
         }
         //################################################################################
 
         static public DialogResult Varovani(string aTextVarovani)
         {
-            return MessageBox.Show((Form)Application.OpenForms["Hlavni"], aTextVarovani, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+            return MessageBox.Show(Application.OpenForms["Hlavni"], aTextVarovani, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
         }
         //################################################################################
 
         static public DialogResult Chyba(string aTextChyby)
         {
-            return MessageBox.Show((Form)Application.OpenForms["Hlavni"], aTextChyby, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            return MessageBox.Show(Application.OpenForms["Hlavni"], aTextChyby, "brisatec ORDINACE", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
         }
         //################################################################################
 
@@ -433,8 +432,8 @@ namespace brisatec.selsaRex
                         Point bounds = new Point(aLocationX, aLocationY);
                         Size size_bounds = new Size(aSizeWidth, aSizeHeight);
 
-                        bool vPlatnePosunuti = GeometryIsBizarreLocation(bounds, size_bounds);
-                        bool vPlatneRozliseni = GeometryIsBizarreSize(size_bounds);
+                        bool vPlatnePosunuti = GeometryIsPlausibleLocation(bounds, size_bounds);
+                        bool vPlatneRozliseni = GeometryIsPlausibleSize(size_bounds);
 
                         if (vPlatnePosunuti && vPlatneRozliseni)
                         {
@@ -468,7 +467,7 @@ namespace brisatec.selsaRex
         }
         //################################################################################
 
-        static private bool GeometryIsBizarreLocation(Point loc, Size size)
+        static private bool GeometryIsPlausibleLocation(Point loc, Size size)
         {
             /*
              * Check for unplausible locations 
@@ -494,7 +493,7 @@ namespace brisatec.selsaRex
         }
         //################################################################################
 
-        static private bool GeometryIsBizarreSize(Size size)
+        static private bool GeometryIsPlausibleSize(Size size)
         {
             /*
              * Check for unplausible sizes
@@ -552,7 +551,7 @@ namespace brisatec.selsaRex
 
         static public bool KontrolaDoublePoliFormu(System.Windows.Forms.Form aForm)
         {
-            bool pIsInteger = true;
+            bool pIsDouble = true;
             int pIndex = -1;
 
             List<Control> aSeznamKomponent = new List<Control>();
@@ -570,11 +569,11 @@ namespace brisatec.selsaRex
                         try
                         {
                             double.Parse((aSeznamKomponent[i] as brisatec.selsaRex.ffdbTextBox).Text);
-                            pIsInteger = true;
+                            pIsDouble = true;
                         }
                         catch
                         {
-                            pIsInteger = false;
+                            pIsDouble = false;
                             pIndex = i;
                             break;
                         }
@@ -582,13 +581,13 @@ namespace brisatec.selsaRex
                 }
             }
 
-            if (!pIsInteger)
+            if (!pIsDouble)
             {
                 Varovani("Zadána neplatná hodnota desetinného čísla \"" + (aSeznamKomponent[pIndex] as brisatec.selsaRex.ffdbTextBox).Text + "\" !");
                 if ((aSeznamKomponent[pIndex] as brisatec.selsaRex.ffdbTextBox).Enabled && (aSeznamKomponent[pIndex] as brisatec.selsaRex.ffdbTextBox).Visible) (aSeznamKomponent[pIndex] as brisatec.selsaRex.ffdbTextBox).Focus();
             }
 
-            return pIsInteger;
+            return pIsDouble;
         }
         //################################################################################
 
@@ -782,7 +781,6 @@ namespace brisatec.selsaRex
         }
 
         //################################################################################
-        //zprovozněno
         static public string sifrujString(string originalString)
         {
             if (!string.IsNullOrEmpty(originalString))
@@ -802,7 +800,6 @@ namespace brisatec.selsaRex
             else return originalString;
         }
         //################################################################################
-        //zprovozněno
         static public string desifrujString(string cryptedString)
         {
             if (!string.IsNullOrEmpty(cryptedString))
@@ -838,33 +835,33 @@ namespace brisatec.selsaRex
             {
                 if (aSeznamKomponent[i] is ffDbCheckBox)
                 {
-                    if ((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim().Length > 0 && (aSeznamKomponent[i] as ffDbCheckBox).Nacitat)
+                    if ((aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim().Length > 0 && (aSeznamKomponent[i] as ffDbCheckBox).Nacitat)
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffdbTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Nacitat))
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffDbComboBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbComboBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbComboBox).Nacitat))
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffDbRichTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Nacitat))
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim();
                     }
                 }
 
@@ -882,17 +879,17 @@ namespace brisatec.selsaRex
 
                 if (aSeznamKomponent[i] is ffDbDateTimePicker)
                 {
-                    if ((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim().Length > 0 && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
+                    if ((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim().Length > 0 && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffDbCheckedListBox)
                 {
-                    if ((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim().Length > 0 && ((aSeznamKomponent[i] as ffDbCheckedListBox).Nacitat))
+                    if ((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim().Length > 0 && ((aSeznamKomponent[i] as ffDbCheckedListBox).Nacitat))
                     {
-                        aSQL += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim();
+                        aSQL += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim();
                     }
                 }
             }
@@ -917,22 +914,22 @@ namespace brisatec.selsaRex
                             //textová pole a checkbox
                             if (aSeznamKomponent[i] is ffDbCheckBox)
                             {
-                                if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim().Length > 0)
+                                if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim().Length > 0)
                                 && ((aSeznamKomponent[i] as ffDbCheckBox).Nacitat))
                                 {
                                     (aSeznamKomponent[i] as ffDbCheckBox).TypDat = OleDbType.Boolean;
-                                    (aSeznamKomponent[i] as ffDbCheckBox).Checked = bool.Parse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString())).ToString());
+                                    (aSeznamKomponent[i] as ffDbCheckBox).Checked = bool.Parse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbCheckBox).dbPole)).ToString());
                                 }
                             }
 
                             //enumeraci
                             if (aSeznamKomponent[i] is ffDbCheckedListBox)
                             {
-                                if (((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim().Length > 0)
+                                if (((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim().Length > 0)
                                 && ((aSeznamKomponent[i] as ffDbCheckedListBox).Nacitat))
                                 {
                                     (aSeznamKomponent[i] as ffDbCheckedListBox).TypDat = OleDbType.Integer;
-                                    (aSeznamKomponent[i] as ffDbCheckedListBox).SelectedIndex = int.Parse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString())).ToString());
+                                    (aSeznamKomponent[i] as ffDbCheckedListBox).SelectedIndex = int.Parse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole)).ToString());
                                     for (int j = 0; j < (aSeznamKomponent[i] as ffDbCheckedListBox).Items.Count; j++)
                                         if (j != (aSeznamKomponent[i] as ffDbCheckedListBox).SelectedIndex) (aSeznamKomponent[i] as ffDbCheckedListBox).SetItemChecked(j, false);
                                         else (aSeznamKomponent[i] as ffDbCheckedListBox).SetItemChecked(j, true);
@@ -942,13 +939,13 @@ namespace brisatec.selsaRex
                             //memo pole
                             if (aSeznamKomponent[i] is ffDbRichTextBox)
                             {
-                                if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim().Length > 0)
+                                if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim().Length > 0)
                                 && ((aSeznamKomponent[i] as ffDbRichTextBox).Nacitat))
                                 {
                                     (aSeznamKomponent[i] as ffDbRichTextBox).Inicializace = true;
 
                                     (aSeznamKomponent[i] as ffDbRichTextBox).TypDat = OleDbType.VarChar;
-                                    (aSeznamKomponent[i] as ffDbRichTextBox).Rtf = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString())).ToString();
+                                    (aSeznamKomponent[i] as ffDbRichTextBox).Rtf = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbRichTextBox).dbPole)).ToString();
 
                                     (aSeznamKomponent[i] as ffDbRichTextBox).Inicializace = false;
                                 }
@@ -957,7 +954,7 @@ namespace brisatec.selsaRex
                             //comboboxy
                             if (aSeznamKomponent[i] is ffDbComboBox)
                             {
-                                if ((aSeznamKomponent[i] as ffDbComboBox).Nacitat && ((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim().Length > 0))
+                                if ((aSeznamKomponent[i] as ffDbComboBox).Nacitat && ((aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim().Length > 0))
                                 {
                                     string aTyp = dejTypPole(aSchema, (aSeznamKomponent[i] as ffDbComboBox).dbPole);
 
@@ -967,30 +964,30 @@ namespace brisatec.selsaRex
                                         case "String":
                                         case "System.String":
                                             (aSeznamKomponent[i] as ffDbComboBox).TypDat = OleDbType.VarChar;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffDbComboBox).Text = "";
                                             break;
                                         case "Int32":
                                         case "System.Int32":
                                             (aSeznamKomponent[i] as ffDbComboBox).TypDat = OleDbType.Integer;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffDbComboBox).Text = "";
                                             break;
                                         case "Double":
                                         case "System.Double":
                                             (aSeznamKomponent[i] as ffDbComboBox).TypDat = OleDbType.Double;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffDbComboBox).Text = "";
                                             break;
                                         case "Boolean":
                                         case "System.Boolean":
                                             (aSeznamKomponent[i] as ffDbComboBox).TypDat = OleDbType.Boolean;
-                                            (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                            (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             break;
                                         case "DateTime":
                                         case "System.DateTime":
                                             (aSeznamKomponent[i] as ffDbComboBox).TypDat = OleDbType.DBTimeStamp;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)) != null) (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffDbComboBox).Text = "";
                                             break;
                                         default:
@@ -999,7 +996,7 @@ namespace brisatec.selsaRex
                                             {
                                                 if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
                                                 (aSeznamKomponent[i] as ffDbComboBox).TypDat = dejTypOleDb(aTyp);
-                                                (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                                (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
                                             }
                                             catch
                                             {
@@ -1009,15 +1006,15 @@ namespace brisatec.selsaRex
                                     }
 
                                     if ((aSeznamKomponent[i] as ffDbComboBox).TypDat == OleDbType.DBTimeStamp) (aSeznamKomponent[i] as ffDbComboBox).MaxLength = 20;
-                                    else (aSeznamKomponent[i] as ffDbComboBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString());
+                                    else (aSeznamKomponent[i] as ffDbComboBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffDbComboBox).dbPole);
 
                                     if ((aSeznamKomponent[i] as ffDbComboBox).TypDat == OleDbType.VarChar)
-                                        (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString();
+                                        (aSeznamKomponent[i] as ffDbComboBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString();
 
                                     if ((aSeznamKomponent[i] as ffDbComboBox).TypDat == OleDbType.Integer)
                                     {
                                         int value = -1;
-                                        if (int.TryParse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString())).ToString(), out value))
+                                        if (int.TryParse(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbComboBox).dbPole)).ToString(), out value))
                                             (aSeznamKomponent[i] as ffDbComboBox).SelectedIndex = value;
                                         else
                                             (aSeznamKomponent[i] as ffDbComboBox).SelectedIndex = -1;
@@ -1028,7 +1025,7 @@ namespace brisatec.selsaRex
                             //textová pole
                             if (aSeznamKomponent[i] is ffdbTextBox)
                             {
-                                if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim().Length > 0)
+                                if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim().Length > 0)
                                 && ((aSeznamKomponent[i] as ffdbTextBox).Nacitat))
                                 {
                                     string aTyp = dejTypPole(aSchema, (aSeznamKomponent[i] as ffdbTextBox).dbPole);
@@ -1038,44 +1035,44 @@ namespace brisatec.selsaRex
                                         case "String":
                                         case "System.String":
                                             (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.VarChar;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())) != null)
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)) != null)
                                             {
                                                 if ((aSeznamKomponent[i] as ffdbTextBox).Sifrovat)
-                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = desifrujString(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString());
+                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = desifrujString(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString());
                                                 else
-                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             }
                                             else (aSeznamKomponent[i] as ffdbTextBox).Text = "";
                                             break;
                                         case "Int32":
                                         case "System.Int32":
                                             (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.Integer;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())) != null)
-                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)) != null)
+                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffdbTextBox).Text = "";
                                             break;
                                         case "Double":
                                         case "System.Double":
                                             (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.Double;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())) != null)
-                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)) != null)
+                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             else (aSeznamKomponent[i] as ffdbTextBox).Text = "";
                                             break;
                                         case "Boolean":
                                         case "System.Boolean":
                                             (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.Boolean;
-                                            (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                            (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             break;
                                         case "DateTime":
                                         case "System.DateTime":
                                             (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.DBTimeStamp;
-                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())) != null
-                                                && ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString()))).Date > nullDate)
+                                            if (aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)) != null
+                                                && ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole))).Date > nullDate)
                                             {
                                                 if ((aSeznamKomponent[i] as ffdbTextBox).PouzeDatum)
-                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString()))).ToString("d.M.yyyy");
+                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole))).ToString("d.M.yyyy");
                                                 else
-                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                                    (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             }
                                             else (aSeznamKomponent[i] as ffdbTextBox).Text = "";
                                             break;
@@ -1085,7 +1082,7 @@ namespace brisatec.selsaRex
                                             {
                                                 if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
                                                 (aSeznamKomponent[i] as ffdbTextBox).TypDat = dejTypOleDb(aTyp);
-                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString())).ToString();
+                                                (aSeznamKomponent[i] as ffdbTextBox).Text = aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffdbTextBox).dbPole)).ToString();
                                             }
                                             catch
                                             {
@@ -1095,7 +1092,7 @@ namespace brisatec.selsaRex
                                     }
 
                                     if ((aSeznamKomponent[i] as ffdbTextBox).TypDat == OleDbType.DBTimeStamp) (aSeznamKomponent[i] as ffdbTextBox).MaxLength = 20;
-                                    else (aSeznamKomponent[i] as ffdbTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString());
+                                    else (aSeznamKomponent[i] as ffdbTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffdbTextBox).dbPole);
 
                                 }
                             }
@@ -1149,7 +1146,7 @@ namespace brisatec.selsaRex
                                         }
 
                                         (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).dbHodnota =
-                                            aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).dbPole.ToString()));
+                                            aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).dbPole));
 
                                         (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).VelikostDat =
                                             dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString()).dbPole);
@@ -1161,10 +1158,10 @@ namespace brisatec.selsaRex
                             //datetimepicker
                             if (aSeznamKomponent[i] is ffDbDateTimePicker)
                             {
-                                if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
+                                if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
                                 {
                                     (aSeznamKomponent[i] as ffDbDateTimePicker).TypDat = OleDbType.Date;
-                                    (aSeznamKomponent[i] as ffDbDateTimePicker).Value = (ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString()))));
+                                    (aSeznamKomponent[i] as ffDbDateTimePicker).Value = (ObjectToDateTime(aDataReader.GetValue(aDataReader.GetOrdinal((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole))));
                                 }
                             }
 
@@ -1214,46 +1211,46 @@ namespace brisatec.selsaRex
             {
                 if (aSeznamKomponent[i] is ffDbCheckBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckBox).Ukladat))
+                    if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckBox).Ukladat))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim());
                         aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbCheckBox).Checked);
                         aTypyParametru.Add(OleDbType.Boolean);
                         aVelikosti.Add(1);
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim();
                     }
 
                 }
 
                 if (aSeznamKomponent[i] is ffDbRichTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Ukladat))
+                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Ukladat))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim());
                         aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbRichTextBox).Rtf);
                         aTypyParametru.Add(OleDbType.VarChar);
                         aVelikosti.Add(0);
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffDbComboBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbComboBox).Ukladat && (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim().Length > 0))
+                    if (((aSeznamKomponent[i] as ffDbComboBox).Ukladat && (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim().Length > 0))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim());
                         if ((aSeznamKomponent[i] as ffDbComboBox).TypDat != OleDbType.Integer)
                         {
                             aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbComboBox).Text);
@@ -1270,18 +1267,18 @@ namespace brisatec.selsaRex
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffDbComboBox).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffDbComboBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffDbCheckedListBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbCheckedListBox).Ukladat && (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim().Length > 0))
+                    if (((aSeznamKomponent[i] as ffDbCheckedListBox).Ukladat && (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim().Length > 0))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim());
 
                         aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbCheckedListBox).SelectedIndex);
                         aVelikosti.Add(20);
@@ -1290,18 +1287,18 @@ namespace brisatec.selsaRex
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim();
                     }
                 }
 
                 if (aSeznamKomponent[i] is ffdbTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Ukladat))
+                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Ukladat))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim());
                         if ((aSeznamKomponent[i] as ffdbTextBox).Text.Length > 0) if ((aSeznamKomponent[i] as ffdbTextBox).Sifrovat) aHodnotyParametru.Add(sifrujString((aSeznamKomponent[i] as ffdbTextBox).Text));
                             else aHodnotyParametru.Add((aSeznamKomponent[i] as ffdbTextBox).Text);
                         else aHodnotyParametru.Add(DBNull.Value);
@@ -1310,10 +1307,10 @@ namespace brisatec.selsaRex
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim();
                     }
                 }
 
@@ -1325,7 +1322,7 @@ namespace brisatec.selsaRex
                             (((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString())).dbPole.Trim().Length > 0) && 
                             (((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString())).Ukladat))
                         {
-                            aPoleParametru.Add(((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString())).dbPole.ToString().Trim());
+                            aPoleParametru.Add(((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString())).dbPole.Trim());
 
                             if (((aSeznamKomponent[i] as ffDbBlackBox).HodnotaDleNazvu((aSeznamKomponent[i] as ffDbBlackBox).Items[j].ToString())).dbHodnota == null)
                                 aHodnotyParametru.Add(DBNull.Value);
@@ -1347,9 +1344,9 @@ namespace brisatec.selsaRex
 
                 if (aSeznamKomponent[i] is ffDbDateTimePicker)
                 {
-                    if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Ukladat))
+                    if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Ukladat))
                     {
-                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim());
+                        aPoleParametru.Add((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim());
                         if ((aSeznamKomponent[i] as ffDbDateTimePicker).Value <= nullDate) aHodnotyParametru.Add(DBNull.Value);
                         else aHodnotyParametru.Add((aSeznamKomponent[i] as ffDbDateTimePicker).Value);
                         aTypyParametru.Add(OleDbType.Date);
@@ -1357,10 +1354,10 @@ namespace brisatec.selsaRex
 
                         if (aAkceTabulky == akceTabulky.atNovy)
                         {
-                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim();
-                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim();
+                            aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim();
+                            aPolePodminka += ", @" + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim();
                         }
-                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim() + " = @" + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim();
+                        else aNewDatasPodminka += ", " + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim() + " = @" + (aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim();
                     }
                 }
             }
@@ -1479,7 +1476,7 @@ namespace brisatec.selsaRex
                 //textová pole a checkbox
                 if (aSeznamKomponent[i] is ffDbCheckBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbCheckBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckBox).Nacitat))
                     {
                         (aSeznamKomponent[i] as ffDbCheckBox).Checked = false;
                         (aSeznamKomponent[i] as ffDbCheckBox).TypDat = OleDbType.Boolean;
@@ -1489,7 +1486,7 @@ namespace brisatec.selsaRex
                 //enumeraci
                 if (aSeznamKomponent[i] is ffDbCheckedListBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckedListBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbCheckedListBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbCheckedListBox).Nacitat))
                     {
                         (aSeznamKomponent[i] as ffDbCheckedListBox).SelectedIndex = -1;
                         (aSeznamKomponent[i] as ffDbCheckedListBox).TypDat = OleDbType.Integer;
@@ -1499,7 +1496,7 @@ namespace brisatec.selsaRex
                 //textová pole
                 if (aSeznamKomponent[i] is ffdbTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffdbTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffdbTextBox).Nacitat))
                     {
                         (aSeznamKomponent[i] as ffdbTextBox).Text = "";
 
@@ -1528,7 +1525,7 @@ namespace brisatec.selsaRex
                                 (aSeznamKomponent[i] as ffdbTextBox).TypDat = OleDbType.DBTimeStamp;
                                 break;
                             default:
-                                //varování, že pole nemá požadovaný typ dle textové sedmdesátosmičky
+                                //varování, že pole nemá požadovaný typ
                                 try
                                 {
                                     if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
@@ -1542,7 +1539,7 @@ namespace brisatec.selsaRex
                         }
 
                         if ((aSeznamKomponent[i] as ffdbTextBox).TypDat == OleDbType.DBTimeStamp) (aSeznamKomponent[i] as ffdbTextBox).MaxLength = 20;
-                        else (aSeznamKomponent[i] as ffdbTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffdbTextBox).dbPole.ToString());
+                        else (aSeznamKomponent[i] as ffdbTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffdbTextBox).dbPole);
 
                     }
                 }
@@ -1550,7 +1547,7 @@ namespace brisatec.selsaRex
                 //memo pole
                 if (aSeznamKomponent[i] is ffDbRichTextBox)
                 {
-                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbRichTextBox).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbRichTextBox).Nacitat))
                     {
                         (aSeznamKomponent[i] as ffDbRichTextBox).Text = "";
                         string aTyp = dejTypPole(aSchema, (aSeznamKomponent[i] as ffDbRichTextBox).dbPole);
@@ -1578,7 +1575,7 @@ namespace brisatec.selsaRex
                                 (aSeznamKomponent[i] as ffDbRichTextBox).TypDat = OleDbType.DBTimeStamp;
                                 break;
                             default:
-                                //varování, že pole nemá požadovaný typ dle textové sedmdesátosmičky
+                                //varování, že pole nemá požadovaný typ
                                 try
                                 {
                                     if (aTyp.StartsWith("DBTYPE_")) aTyp = aTyp.Substring(7);
@@ -1592,7 +1589,7 @@ namespace brisatec.selsaRex
                         }
 
                         if ((aSeznamKomponent[i] as ffDbRichTextBox).TypDat == OleDbType.DBTimeStamp) (aSeznamKomponent[i] as ffDbRichTextBox).MaxLength = 20;
-                        else (aSeznamKomponent[i] as ffDbRichTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffDbRichTextBox).dbPole.ToString());
+                        else (aSeznamKomponent[i] as ffDbRichTextBox).MaxLength = dejVelikostPole(aSchema, (aSeznamKomponent[i] as ffDbRichTextBox).dbPole);
                     }
                 }
 
@@ -1649,7 +1646,7 @@ namespace brisatec.selsaRex
                 //datetimepicker
                 if (aSeznamKomponent[i] is ffDbDateTimePicker)
                 {
-                    if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.ToString().Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
+                    if (((aSeznamKomponent[i] as ffDbDateTimePicker).dbPole.Trim().Length > 0) && ((aSeznamKomponent[i] as ffDbDateTimePicker).Nacitat))
                     {
                         (aSeznamKomponent[i] as ffDbDateTimePicker).MinDate = nullDate;
                         (aSeznamKomponent[i] as ffDbDateTimePicker).MaxDate = DateTime.MaxValue;
