@@ -30,8 +30,7 @@ namespace brisatec.Ordinace
             // Looks for a note of today that is not cancelled. It takes the highest id first, so
             // the latest note of the day is offered for reuse.
             string dotaz2 = "select id, datumvysetreni from dekurz where (storno is null or storno = 0) and datevalue(datumvysetreni) = datevalue(@datumvysetreni) and idpacienta = @idpacienta order by id desc";
-            System.Data.OleDb.OleDbConnection ole = Knihovna.pripojeniDatabaze;
-            DataTable dt2 = brisatec.selsaRex.OleDb.dejData(dotaz2, ole, new string[] { "datumvysetreni", "idpacienta" }, new System.Data.OleDb.OleDbType[] {OleDbType.Date, OleDbType.Integer }, new object[] { DateTime.Today, aIdPacienta });
+            DataTable dt2 = brisatec.selsaRex.OleDb.dejData(dotaz2, Knihovna.pripojeniDatabaze, new string[] { "datumvysetreni", "idpacienta" }, new System.Data.OleDb.OleDbType[] {OleDbType.Date, OleDbType.Integer }, new object[] { DateTime.Today, aIdPacienta });
             if (dt2.Rows.Count > 0)
             {
                 datumvysetreni = Global.ObjectToDateTime(dt2.Rows[0]["datumvysetreni"]);
@@ -58,8 +57,7 @@ namespace brisatec.Ordinace
                 novyZaznam = true;
             }
             string dotazPotomTop = "select datumvysetreni, id, datumvysetreni, obsah, idlekare, storno from dekurz as d where (idpacienta = @idpacienta) order by datumvysetreni";
-            ole = Knihovna.pripojeniDatabaze;
-            DataTable dt = brisatec.selsaRex.OleDb.dejData(dotazPotomTop, ole, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { aIdPacienta });
+            DataTable dt = brisatec.selsaRex.OleDb.dejData(dotazPotomTop, Knihovna.pripojeniDatabaze, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { aIdPacienta });
             // The notes are stacked by date, the oldest at the top. The layout depends on the row
             // order, because topLocation only grows. Each note adds its header height and then its
             // box height. For example, a 31 px header followed by a 150 px box moves the next note
@@ -101,7 +99,7 @@ namespace brisatec.Ordinace
                 {
                     // Clone receives the id. The labels inside the clone are then looked up as
                     // "LabelLekar" + id and "LabelDatumCas" + id.
-                    ffScrollablePanel el = (ffScrollablePanel)this.panelLekar.Clone(Global.ObjectToInteger(ld["id"]));
+                    ffScrollablePanel el = this.panelLekar.Clone(Global.ObjectToInteger(ld["id"]));
                     // The template may already carry an id in its name, so the clone is named anew.
                     el.Name = "PanelLekar" + Global.ObjectToInteger(ld["id"]).ToString();
                     el.Parent = this.panelDekurz;
@@ -111,7 +109,7 @@ namespace brisatec.Ordinace
                     else el.BackColor = Color.DarkTurquoise;
                     topLocation = topLocation + el.Height;
 
-                    ffDbRichTextBox er = (ffDbRichTextBox)this.ffDbRichTextBoxPopis.Clone(Global.ObjectToInteger(ld["id"]));
+                    ffDbRichTextBox er = this.ffDbRichTextBoxPopis.Clone(Global.ObjectToInteger(ld["id"]));
                     // The template may already carry an id in its name, so the clone is named anew.
                     er.Name = "ffDbRichTextBoxPopis" + Global.ObjectToInteger(ld["id"]).ToString();
                     er.Inicializace = true;
@@ -145,8 +143,7 @@ namespace brisatec.Ordinace
             idPacienta = aIdPacienta;
             // The name parts are trimmed together, so a missing title leaves no leading space
             // before the name.
-            string bufPop = (Knihovna.dejPacienta("titul", aIdPacienta) + " " + Knihovna.dejPacienta("jmeno", aIdPacienta) + " " + Knihovna.dejPacienta("prijmeni", aIdPacienta)).Trim() + " - " + Knihovna.dejPacienta("rodnecislo", aIdPacienta);
-            this.labelPacient.Text = bufPop;
+            this.labelPacient.Text = (Knihovna.dejPacienta("titul", aIdPacienta) + " " + Knihovna.dejPacienta("jmeno", aIdPacienta) + " " + Knihovna.dejPacienta("prijmeni", aIdPacienta)).Trim() + " - " + Knihovna.dejPacienta("rodnecislo", aIdPacienta);
 
             // The grid shows one row per note. Its hidden id column links each row to the box with
             // the same Tag.
@@ -198,10 +195,10 @@ namespace brisatec.Ordinace
         {
             // The current note's box, named "ffDbRichTextBoxPopis" + id in the constructor or the
             // new-note handler.
-            ffDbRichTextBox aa = (ffDbRichTextBox)panelDekurz.Controls["ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString()];
+            ffDbRichTextBox aktualniBox = (ffDbRichTextBox)panelDekurz.Controls["ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString()];
             // Only a note started in this session can be dropped. A note reused from earlier today
             // is always updated, even if it is now empty.
-            if (novyZaznam && aa.Text.Trim().Length == 0)
+            if (novyZaznam && aktualniBox.Text.Trim().Length == 0)
             {
                 brisatec.selsaRex.OleDb.provedPrikaz("delete from dekurz where id = @id", Knihovna.pripojeniDatabaze, new string[] { "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { idNovehoZaznamu }, false);
             }
@@ -210,7 +207,7 @@ namespace brisatec.Ordinace
                 // The doctor and insurer are taken again at close time, so the saved note carries
                 // the logged-in doctor and the patient's current insurer code. The four diagnosis
                 // columns are always cleared to empty strings.
-                brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set idlekare = @idlekare, kodpojistovny = @kodpojistovny, obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "idlekare", "kodpojistovny", "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare, Knihovna.dejPacienta("kodpojistovny", idPacienta), aa.Rtf, "", "", "", "", idNovehoZaznamu }, false);
+                brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set idlekare = @idlekare, kodpojistovny = @kodpojistovny, obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "idlekare", "kodpojistovny", "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare, Knihovna.dejPacienta("kodpojistovny", idPacienta), aktualniBox.Rtf, "", "", "", "", idNovehoZaznamu }, false);
             }
 
             //spurovat zmenene zaznamy
@@ -224,12 +221,12 @@ namespace brisatec.Ordinace
                 if (cc is ffDbRichTextBox)
                     if ((cc as ffDbRichTextBox).ZmenaKdatabazi)
                     {
-                        int gg = Global.ObjectToInteger(((ffDbRichTextBox)(cc as ffDbRichTextBox)).Tag);
+                        int idBoxu = Global.ObjectToInteger((cc as ffDbRichTextBox).Tag);
                         // Tag 0 marks a box with no row behind it. The current note is skipped
                         // because it was already saved above.
-                        if ((gg > 0) && (idNovehoZaznamu != gg))
+                        if ((idBoxu > 0) && (idNovehoZaznamu != idBoxu))
                         {
-                            brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (cc as ffDbRichTextBox).Rtf, "", "", "", "", gg }, false);   //musim pruchazet
+                            brisatec.selsaRex.OleDb.provedPrikaz("update dekurz set obsah = @obsah, diagnoza1 = @diagnoza1, diagnoza2 = @diagnoza2, diagnoza3 = @diagnoza3, diagnoza4 = @diagnoza4 where id = @id", Knihovna.pripojeniDatabaze, new string[] { "obsah", "diagnoza1", "diagnoza2", "diagnoza3", "diagnoza4", "id" }, new System.Data.OleDb.OleDbType[] { OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.VarChar, OleDbType.Integer }, new object[] { (cc as ffDbRichTextBox).Rtf, "", "", "", "", idBoxu }, false);   //musim pruchazet
                         }
                     }
             }
@@ -256,8 +253,7 @@ namespace brisatec.Ordinace
         private void ffDbRichTextBoxPopis_Enter(object sender, EventArgs e)
         {
             this.ffDbRichTextBoxControl1.controlledRichTextBox = (sender as RichTextBox);
-            // The hard cast throws if the sender is not an ffDbRichTextBox.
-            Global.GoToGridViewRow(dataGridView1, Global.ObjectToInteger(((ffDbRichTextBox)(sender as ffDbRichTextBox)).Tag));
+            Global.GoToGridViewRow(dataGridView1, Global.ObjectToInteger((sender as ffDbRichTextBox).Tag));
             (sender as ffDbRichTextBox).BackColor = Color.LemonChiffon;
         }
 
@@ -287,7 +283,7 @@ namespace brisatec.Ordinace
             {
                 if (item is ffDbRichTextBox)
                 {
-                    if (Global.ObjectToInteger(((ffDbRichTextBox)(item as ffDbRichTextBox)).Tag) == idecko)
+                    if (Global.ObjectToInteger((item as ffDbRichTextBox).Tag) == idecko)
                     {
                         // CanFocus is false for boxes that are hidden or disabled. Such boxes are
                         // skipped without an error.
@@ -374,7 +370,7 @@ namespace brisatec.Ordinace
             {
                 if (item is ffScrollablePanel)
                 {
-                    if (Global.ObjectToInteger(((ffScrollablePanel)(item as ffScrollablePanel)).Tag) == idRamce)
+                    if (Global.ObjectToInteger((item as ffScrollablePanel).Tag) == idRamce)
                     {
                         // Reads the first row without checking that one exists, so the id must
                         // match an existing note.
@@ -398,7 +394,7 @@ namespace brisatec.Ordinace
 
                 if (item is ffDbRichTextBox)
                 {
-                    if (Global.ObjectToInteger(((ffDbRichTextBox)(item as ffDbRichTextBox)).Tag) == idRamce)
+                    if (Global.ObjectToInteger((item as ffDbRichTextBox).Tag) == idRamce)
                     {
                         // The Enter handler is called directly with null args. This works because
                         // that handler does not read e.
@@ -438,19 +434,19 @@ namespace brisatec.Ordinace
                     // The new note goes below the bottom edge of the lowest box. The stored
                     // topLocation may be stale after boxes were resized, so the bottom is measured
                     // here.
-                    if (((ffDbRichTextBox)(item as ffDbRichTextBox)).Top + ((ffDbRichTextBox)(item as ffDbRichTextBox)).Height > max) max = ((ffDbRichTextBox)(item as ffDbRichTextBox)).Top + ((ffDbRichTextBox)(item as ffDbRichTextBox)).Height;
+                    if ((item as ffDbRichTextBox).Top + (item as ffDbRichTextBox).Height > max) max = (item as ffDbRichTextBox).Top + (item as ffDbRichTextBox).Height;
                 }
             }
 
-            ffScrollablePanel elklon = (ffScrollablePanel)panelLekar.Clone(idNovehoZaznamu);
+            ffScrollablePanel elklon = panelLekar.Clone(idNovehoZaznamu);
             elklon.Name = "PanelLekar" + idNovehoZaznamu.ToString();
             elklon.Parent = panelDekurz;
             elklon.Top = max;
-            elklon.Tag = Global.ObjectToInteger(idNovehoZaznamu);
+            elklon.Tag = idNovehoZaznamu;
             elklon.BackColor = Color.DarkTurquoise;
             max = max + elklon.Height;
 
-            ffDbRichTextBox boxak = (ffDbRichTextBox)ffDbRichTextBoxPopis.Clone(idNovehoZaznamu);
+            ffDbRichTextBox boxak = ffDbRichTextBoxPopis.Clone(idNovehoZaznamu);
             boxak.Name = "ffDbRichTextBoxPopis" + idNovehoZaznamu.ToString();
             // Unlike the constructor clones, the parent is set here explicitly.
             boxak.Parent = panelDekurz;
@@ -486,14 +482,14 @@ namespace brisatec.Ordinace
             {
                 // A positive return is the id of the note whose date was changed. Zero or less
                 // means nothing changed.
-                int aALertID = ZadaniDataCasu.spustZadaniDataCasu(Global.akceTabulky.atEditace, (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value);
-                if (aALertID > 0)
+                int idZmenenehoZaznamu = ZadaniDataCasu.spustZadaniDataCasu(Global.akceTabulky.atEditace, (int)this.dataGridView1["id", this.dataGridView1.SelectedCells[0].RowIndex].Value);
+                if (idZmenenehoZaznamu > 0)
                 {
                     Cekej.spustCekacku();
                     // The grid is reloaded first, so the new date shows there before the header is
                     // refreshed.
                     Global.RefreshGridView(this.dataGridView1, textSelektu, Knihovna.pripojeniDatabaze, new string[] { "idpacienta" }, new System.Data.OleDb.OleDbType[] { OleDbType.Integer }, new object[] { idPacienta });
-                    obnovaRamce(aALertID);
+                    obnovaRamce(idZmenenehoZaznamu);
                     Cekej.zastavCekacku();
                 }
             }
@@ -510,7 +506,7 @@ namespace brisatec.Ordinace
                     d.SelectionLength = 0;
                     // Inserts the signature on a new line at the caret, replacing nothing, and
                     // right-aligns that paragraph.
-                    d.SelectedText = "\n" + Global.ObjectToString(Knihovna.dejUzivatele("podpis", Global.ObjectToInteger((Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare)));
+                    d.SelectedText = "\n" + Global.ObjectToString(Knihovna.dejUzivatele("podpis", (Application.OpenForms["Hlavni"] as Hlavni).uzivatel.IdLekare));
                     d.SelectionAlignment = HorizontalAlignment.Right;
                 }
         }
@@ -1059,7 +1055,7 @@ namespace brisatec.Ordinace
                         using (ffDbRichTextBox rt = new ffDbRichTextBox())
                         {
                             rt.Visible = false;
-                            rt.Text = "\nPN: " + Global.ObjectToString(dd["cislo"]).ToString() + " " + Global.ObjectToDateTime(dd["neschopenod"]).ToString("dd.MM.yyyy") + " - dg.: " + Global.ObjectToString(dd["koddiagnozy"]);
+                            rt.Text = "\nPN: " + Global.ObjectToString(dd["cislo"]) + " " + Global.ObjectToDateTime(dd["neschopenod"]).ToString("dd.MM.yyyy") + " - dg.: " + Global.ObjectToString(dd["koddiagnozy"]);
                             rt.SelectionStart = 0;
                             rt.SelectionLength = "PN:".Length + 1;
                             rt.SelectionFont = new Font("Arial", rt.Font.Size, FontStyle.Bold);
