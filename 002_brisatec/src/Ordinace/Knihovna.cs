@@ -50,11 +50,11 @@ namespace brisatec.Ordinace
                 m_xmld.Load(souborNastaveni);
                 //uzel Aplikace
                 rootNode = m_xmld.DocumentElement;
-                foreach (XmlNode uzelforms in rootNode.ChildNodes)
+                foreach (XmlNode uzelSekce in rootNode.ChildNodes)
                 {
-                    if (uzelforms.Name.ToUpper() == "DATABAZE")
+                    if (uzelSekce.Name.ToUpper() == "DATABAZE")
                     {
-                        foreach (XmlNode uzel in uzelforms.ChildNodes)
+                        foreach (XmlNode uzel in uzelSekce.ChildNodes)
                         {
                             if (uzel.Name.ToUpper() == "NAZEV".ToUpper())
                             {
@@ -137,10 +137,8 @@ namespace brisatec.Ordinace
                             if (File.Exists(soubor)) File.Delete(soubor);
 
                             // rozbalení zip archivu 
-                            string archive = m_dialog.FileName;
-                            string targetDir = Path.GetTempPath();
                             FastZip m_fastZip = new FastZip();
-                            m_fastZip.ExtractZip(archive, targetDir, "");
+                            m_fastZip.ExtractZip(m_dialog.FileName, Path.GetTempPath(), "");
                         }
                         else
                         {
@@ -205,7 +203,7 @@ namespace brisatec.Ordinace
                                     }
                                     aStatus.Visible = true;
                                     aProgress.Visible = true;
-                                    ((ToolStrip)aStatus.Owner).Refresh();
+                                    aStatus.Owner.Refresh();
 
                                     switch (aCo)
                                     {
@@ -1052,11 +1050,11 @@ namespace brisatec.Ordinace
                 m_xmld.Load(souborNastaveni);
                 //uzel Aplikace
                 rootNode = m_xmld.DocumentElement;
-                foreach (XmlNode uzelforms in rootNode.ChildNodes)
+                foreach (XmlNode uzelSekce in rootNode.ChildNodes)
                 {
-                    if (uzelforms.Name.ToUpper() == "Aktualizace".ToUpper())
+                    if (uzelSekce.Name.ToUpper() == "Aktualizace".ToUpper())
                     {
-                        foreach (XmlNode uzel in uzelforms.ChildNodes)
+                        foreach (XmlNode uzel in uzelSekce.ChildNodes)
                         {
                             if (uzel.Name.ToUpper() == "PoStartu".ToUpper())
                             {
@@ -1079,8 +1077,7 @@ namespace brisatec.Ordinace
             {
                 months--;
             }
-            double years = months / 12.0;
-            return years;
+            return months / 12.0;
         }
 
         //metoda otevře výchozí emailový klient s předvyplněnými daty v prikazu
