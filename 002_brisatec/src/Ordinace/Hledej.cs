@@ -50,7 +50,7 @@ namespace brisatec.Ordinace
 		/// the text box.
 		/// </summary>
 		private void Hledej_KeyPress(object sender, KeyPressEventArgs e)
-		{if (e.KeyChar == 13 || e.KeyChar == 27) Close();}
+		{if (e.KeyChar == (char)Keys.Return || e.KeyChar == (char)Keys.Escape) Close();}
 
 		private void textBox1_TextChanged(object sender, EventArgs e)
 		{

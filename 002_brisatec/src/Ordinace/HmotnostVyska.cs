@@ -34,8 +34,7 @@ namespace brisatec.Ordinace
 		{
 			using (HmotnostVyska hmotnostVyska = new HmotnostVyska(aIdPacienta))
 			{
-				Form foDekurz = Application.OpenForms["Dekurz"];
-				if (hmotnostVyska.ShowDialog(foDekurz) == DialogResult.OK) return hmotnostVyska.Navrat; else return 0;
+				if (hmotnostVyska.ShowDialog(Application.OpenForms["Dekurz"]) == DialogResult.OK) return hmotnostVyska.Navrat; else return 0;
 			}
 		}
 
@@ -100,13 +99,13 @@ namespace brisatec.Ordinace
 		{
 			switch (e.KeyValue)
 			{
-				case 13: //Enter
+				case (int)Keys.Enter:
 					toolStripButton6_Click(sender, e); break;
-				case 45: //Insert
+				case (int)Keys.Insert:
 					toolStripButton1_Click(sender, e); break;
-				case 46: //Delete
+				case (int)Keys.Delete:
 					toolStripButton3_Click(sender, e); break;
-				case 27: //Escape
+				case (int)Keys.Escape:
 					Close(); break;
 			}
 		}

@@ -88,16 +88,16 @@ namespace brisatec.Ordinace
         {
             // KeyCode, not KeyValue: Mono's KeyValue carries the modifiers too, so Ctrl+Insert
             // would match no case.
-            switch ((int)e.KeyCode)
+            switch (e.KeyCode)
             {
                 // Ctrl picks the whole-set action: Ctrl+Insert adds a profile, plain Insert adds
                 // one test.
-                case (int)Keys.Insert: if (e.Control) toolStripButton2_Click(sender, e); else toolStripButton1_Click(sender, e); break;
+                case Keys.Insert: if (e.Control) toolStripButton2_Click(sender, e); else toolStripButton1_Click(sender, e); break;
                 // Ctrl+Delete removes every item of the request, plain Delete only the selected
                 // one.
-                case (int)Keys.Delete: if (e.Control) toolStripButton7_Click(sender, e); else toolStripButton6_Click(sender, e); break;
-                case (int)Keys.Return: toolStripButton3_Click(sender, e); break;
-                case (int)Keys.Escape: this.Close(); break;
+                case Keys.Delete: if (e.Control) toolStripButton7_Click(sender, e); else toolStripButton6_Click(sender, e); break;
+                case Keys.Return: toolStripButton3_Click(sender, e); break;
+                case Keys.Escape: this.Close(); break;
             }
         }
 
@@ -176,7 +176,6 @@ namespace brisatec.Ordinace
 
         private int vlozZaznam(int noveIdCis)
         {
-            int novyData = 0;
             var dic = OleDb.dejZaznam("cislaborator", "id", noveIdCis, new string[] { "kod", "nazev", "jednotka", "dolnimez", "hornimez" }, Knihovna.pripojeniDatabaze);
 
             string iSQL = "insert into laboratorepolozky (idzadanky, kod, nazev, jednotka, dolnimez, hornimez, idciselniku) " +
@@ -198,8 +197,7 @@ namespace brisatec.Ordinace
             cmd.CommandText = "Select @@Identity";
             // Same command and connection as the insert, so @@Identity returns the id of the row
             // just inserted; callers use it to select that row after the refresh.
-            novyData = (int)cmd.ExecuteScalar();
-            return novyData;
+            return (int)cmd.ExecuteScalar();
         }
 
         private bool smazZaznam(int aIdecko, string aText)
@@ -215,13 +213,13 @@ namespace brisatec.Ordinace
 
         private void toolStripButton2_Click(object sender, EventArgs e)
         {
-            int noveNazev = VyberProfiluLaboratore.spustVyberProfiluLaboratore();
-            if (noveNazev > 0)
+            int noveIdProfilu = VyberProfiluLaboratore.spustVyberProfiluLaboratore();
+            if (noveIdProfilu > 0)
             {
                 Cekej.spustCekacku(null);
                 int novyData = 0;
                 DataTable dT = OleDb.dejData("select kod, nazev, jednotka, dolnimez, hornimez, idciselniku from cislaboratorpolozky where idprofilu = @idprofilu", 
-                    Knihovna.pripojeniDatabaze, new string[] { "idprofilu" }, new OleDbType[] { OleDbType.Integer }, new object[] { noveNazev });
+                    Knihovna.pripojeniDatabaze, new string[] { "idprofilu" }, new OleDbType[] { OleDbType.Integer }, new object[] { noveIdProfilu });
 
                 // Tests whose code is already in this request are skipped, so adding the same
                 // profile twice adds nothing new.
@@ -232,7 +230,7 @@ namespace brisatec.Ordinace
                         // present it stays 0.
                         novyData = vlozZaznam(Global.ObjectToInteger(drr["idciselniku"]));
                     }
-                var dic = OleDb.dejZaznam("cislaboratorprofil", "id", noveNazev, new string[] { "nazev", "kod" }, Knihovna.pripojeniDatabaze);
+                var dic = OleDb.dejZaznam("cislaboratorprofil", "id", noveIdProfilu, new string[] { "nazev", "kod" }, Knihovna.pripojeniDatabaze);
 
                 // The request records the profile as its code and name joined by a space, e.g. kod
                 // "P1" and nazev "Lipidy" give "P1 Lipidy".
