@@ -99,7 +99,7 @@ namespace brisatec.Tisk
                 // finds none of the datasets it expects.
                 if (aReportResource.ToUpper() == ("rpDiagnozy.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsDiagnozy", this.diagnozyBindingSource);
                     // The first argument of each ReportDataSource must equal a dataset name
                     // declared inside the .rdlc file. Renaming either one alone makes the report
@@ -118,7 +118,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpPacienti.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsPacienti", this.pacientiBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -130,7 +130,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpVykony.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsVykony", this.vykonyBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -142,7 +142,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpLeky.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsLeky", this.lekyBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -154,7 +154,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpTransfuze.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsLekyIndiv", this.lekyIndivBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -166,7 +166,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpZdrProstredky.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsZdrProstredky", this.zdrProstredkyBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -178,7 +178,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpOdbornosti.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsOdbornosti", this.odbornostiBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -190,7 +190,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpDoprava.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsDoprava", this.DopravaBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -202,7 +202,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpPojistovny.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsPojistovny", this.pojistovnyBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -214,7 +214,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpIcpp.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsIcpp", this.icppBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
@@ -226,7 +226,7 @@ namespace brisatec.Tisk
                 // Bez tabulkového lineáře
                 if (aReportResource.ToUpper() == ("rpRegistrace.rdlc").ToUpper())
                 {
-                    // Datas^et
+                    // Dataset
                     ReportDataSource reportDataSource_DS = new ReportDataSource("dsRegistrace", this.registraceBindingSource);
                     this.reportViewer1.LocalReport.DataSources.Clear();
                     this.reportViewer1.LocalReport.DataSources.Add(reportDataSource_DS);
