@@ -141,8 +141,10 @@ namespace Ordinace.Tests
 				DataTable t = new DataTable();
 				t.Columns.Add("jmeno");
 				t.Columns.Add("vaha", typeof(double));
-				t.Rows.Add("Eva", 72.5);
-				t.Rows.Add("Jan", 80.0);
+				t.Columns.Add("datum", typeof(DateTime));
+				t.Columns.Add("vyska", typeof(int));
+				t.Rows.Add("Eva", 72.5, new DateTime(2026, 12, 10), 165);
+				t.Rows.Add("Jan", 80.0, new DateTime(2026, 11, 3), 180);
 				Form f = new Form();
 				BindingSource bs = new BindingSource { DataSource = t };
 				DataGridView dgv = new DataGridView { DataSource = bs };
@@ -157,6 +159,28 @@ namespace Ordinace.Tests
 				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => { h.Controls[0].Text = "7"; h.Close(); }));
 				hledej.ZobrazHledej("7", 0, 0);
 				Assert.Equal("Eva", ((DataRowView)bs.Current)["jmeno"]);
+				// A date typed key by key: "1" is no date yet and leaves the selection, the whole date moves it.
+				dgv.Sort(dgv.Columns["datum"], ListSortDirection.Ascending);
+				bs.Position = 0;
+				int pozice = -1;
+				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => { pozice = bs.Position; h.Controls[0].Text = "10.12.2026"; h.Close(); }));
+				hledej.ZobrazHledej("1", 0, 0);
+				Assert.Equal(0, pozice);
+				Assert.Equal("Eva", ((DataRowView)bs.Current)["jmeno"]);
+				// A number too big for a whole-number column is no match either.
+				dgv.Sort(dgv.Columns["vyska"], ListSortDirection.Ascending);
+				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => h.Close()));
+				bs.Position = 0;
+				hledej.ZobrazHledej("99999999999", 0, 0);
+				Assert.Equal(0, bs.Position);
+				// The prefix search looks at the table the grid has now, as Global.RefreshGridView gives it.
+				DataTable nova = t.Copy();
+				nova.Rows.Add("Petr", 65.3, new DateTime(2026, 12, 1), 170);
+				bs.DataSource = nova;
+				dgv.Sort(dgv.Columns["vaha"], ListSortDirection.Descending);
+				Pomocnik.Odpovidej(Pomocnik.Okno("Hledej", h => h.Close()));
+				hledej.ZobrazHledej("6", 0, 0);
+				Assert.Equal("Petr", ((DataRowView)bs.Current)["jmeno"]);
 			});
 		}
 	}
