@@ -57,16 +57,17 @@ namespace brisatec.Ordinace
 			// Empty text leaves the grid position unchanged.
 			if (!string.IsNullOrEmpty((sender as TextBox).Text))
 			{
+                BindingSource bs = dgvHledej.DataSource as BindingSource;
                 int radkaIndex = -1;
                 // Text that is not (yet) a value of the sorted column, such as a date typed in
                 // part, is no exact match.
-                try { radkaIndex = (dgvHledej.DataSource as BindingSource).Find(dgvHledej.SortedColumn.Name, (sender as TextBox).Text); }
+                try { radkaIndex = bs.Find(dgvHledej.SortedColumn.Name, (sender as TextBox).Text); }
                 catch (FormatException) { }
                 catch (OverflowException) { }
                 if (radkaIndex == -1)
                 {
                     // The view follows the grid's table, which Global.RefreshGridView replaces.
-                    if (dvHledej.Table != (dgvHledej.DataSource as BindingSource).DataSource) dvHledej = new DataView((dgvHledej.DataSource as BindingSource).DataSource as DataTable);
+                    if (dvHledej.Table != bs.DataSource) dvHledej = new DataView(bs.DataSource as DataTable);
                     // When there is no exact match, numeric columns get a prefix match: typing "7"
                     // finds 72.5 through LIKE '7*'.
                     if (dvHledej.Table.Columns[dgvHledej.SortedColumn.Name].DataType == Type.GetType("System.Double"))
@@ -76,11 +77,11 @@ namespace brisatec.Ordinace
                         dvHledej.RowFilter = string.Format("Convert(" + dgvHledej.SortedColumn.Name + ", 'System.String') LIKE '{0}*'", (sender as TextBox).Text.Replace("'", "''"));
                         if (dvHledej.Count > 0)
                         {
-                            radkaIndex = (dgvHledej.DataSource as BindingSource).Find(dgvHledej.SortedColumn.Name, dvHledej[0][dgvHledej.SortedColumn.Name]);
+                            radkaIndex = bs.Find(dgvHledej.SortedColumn.Name, dvHledej[0][dgvHledej.SortedColumn.Name]);
                         }
                     }
                 }
-                if (radkaIndex > -1) (dgvHledej.DataSource as BindingSource).Position = radkaIndex;
+                if (radkaIndex > -1) bs.Position = radkaIndex;
             }
 		}
 
